@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using LanveVexControl;
-using LanveVexControl.lanveVexCConfig;
-using LanveVexControl.lanveVexDs;
-using LanveVexControl.lanveVexConst;
+using YLHstControl;
+using static YLHstControl.ylHstCConfig;
+using YLHstControl.ylHstDs;
+using YLHstControl.lanveVexConst;
 using BSE.Windows.Forms;
 using ZenroRia.hstForm;
 
@@ -22,9 +22,9 @@ namespace ZenroRia
     /// </summary>
     public class lanveVexMainWnd : Form
     {
-        private LanveVexControl.lanveVexCCtrl _ctrl;
+        private YLHstControl.ylHstCCtrl _ctrl;
 
-        public LanveVexControl.lanveVexCCtrl m_ctrl
+        public YLHstControl.ylHstCCtrl m_ctrl
         {
             get { return _ctrl; }
             private set { _ctrl = value; }
@@ -62,7 +62,7 @@ namespace ZenroRia
 
             // Every open builds a new controller for the file. The event handlers and sub-widgets
             // below are attached to this new instance, so it must be assigned first.
-            m_ctrl = new lanveVexCCtrl(dataFileName);   // 调入的数据在这个地方，
+            m_ctrl = new ylHstCCtrl(dataFileName);   // 调入的数据在这个地方，
             registerObserverEvent();
             reLayout();  //排下版
             // Called directly with null arguments; the handler ignores them and reads only _ctrl.
@@ -815,19 +815,19 @@ namespace ZenroRia
         {
             // All handlers run on the UI in response to changes made in the controller. They must
             // be attached to each new controller built by initAll.
-            _ctrl.updateDataCfgEvent += new lanveVexCCtrl.updateDataCfgEventHandler(updateDataCfg);
-            _ctrl.reLayoutMainWndEvent += new lanveVexCCtrl.reLayoutMainWndEventHandler(reLayoutMainWnd);
-            _ctrl.mainWndChangeListWaveModeEvent += new lanveVexCCtrl.mainWndChangeListWaveModeEventHandler(mainWndChangeListWaveMode);
+            _ctrl.updateDataCfgEvent += new ylHstCCtrl.updateDataCfgEventHandler(updateDataCfg);
+            _ctrl.reLayoutMainWndEvent += new ylHstCCtrl.reLayoutMainWndEventHandler(reLayoutMainWnd);
+            _ctrl.mainWndChangeListWaveModeEvent += new ylHstCCtrl.mainWndChangeListWaveModeEventHandler(mainWndChangeListWaveMode);
             // Two handlers share this event and run in the order added: the layout first, then the
             // toolbar icon.
-            _ctrl.mainWndChangeListWaveModeEvent += new lanveVexCCtrl.mainWndChangeListWaveModeEventHandler(updateToolBarChangeListWaveView);
-            _ctrl.alreadyRedoEvent += new lanveVexCCtrl.alreadyRedoEventEventHandler(updateToolBarUndoRedo);
-            _ctrl.alreadyUndoEvent += new lanveVexCCtrl.alreadyUndoEventEventHandler(updateToolBarUndoRedo);
-            _ctrl.alreadyOpreatSaveEvent += new lanveVexCCtrl.alreadyOpreatSaveEventEventHandler(updateToolBarUndoRedo);
+            _ctrl.mainWndChangeListWaveModeEvent += new ylHstCCtrl.mainWndChangeListWaveModeEventHandler(updateToolBarChangeListWaveView);
+            _ctrl.alreadyRedoEvent += new ylHstCCtrl.alreadyRedoEventEventHandler(updateToolBarUndoRedo);
+            _ctrl.alreadyUndoEvent += new ylHstCCtrl.alreadyUndoEventEventHandler(updateToolBarUndoRedo);
+            _ctrl.alreadyOpreatSaveEvent += new ylHstCCtrl.alreadyOpreatSaveEventEventHandler(updateToolBarUndoRedo);
             // The same event also updates the toolbar button text after the layout changes.
-            _ctrl.reLayoutMainWndEvent += new lanveVexCCtrl.reLayoutMainWndEventHandler(updateToolBarChangeWaveOrOutput);
-            _ctrl.fileOpendStateEvent += new lanveVexCCtrl.fileOpendStateEventHandler(updateToolBarState);
-            _ctrl.updateLocalCfgEvent += new lanveVexCCtrl.updateLocalCfgEventHandler(updateLocalCfg);
+            _ctrl.reLayoutMainWndEvent += new ylHstCCtrl.reLayoutMainWndEventHandler(updateToolBarChangeWaveOrOutput);
+            _ctrl.fileOpendStateEvent += new ylHstCCtrl.fileOpendStateEventHandler(updateToolBarState);
+            _ctrl.updateLocalCfgEvent += new ylHstCCtrl.updateLocalCfgEventHandler(updateLocalCfg);
         }
         /// <summary>
         /// 控制层面发出的配置文件修改事件，主界面响应，显示到UI界面上
@@ -835,13 +835,13 @@ namespace ZenroRia
         /// <param name="sender"></param>
         /// <param name="e"></param>
 
-        private void updateDataCfg(object sender, lanveVexCCtrl.updateDataCfgEventArgs e)
+        private void updateDataCfg(object sender, ylHstCCtrl.updateDataCfgEventArgs e)
         {
             updateHoleInfo(e.cfg);
             updatePrjInfo(e.cfg);
         }
 
-        private void mainWndChangeListWaveMode(object sender, lanveVexCCtrl.mainWndChangeListWaveModeEventArgs e)
+        private void mainWndChangeListWaveMode(object sender, ylHstCCtrl.mainWndChangeListWaveModeEventArgs e)
         {
             reLayoutWaveWidget();
         }
@@ -850,7 +850,7 @@ namespace ZenroRia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void reLayoutMainWnd(object sender, lanveVexCCtrl.reLayoutMainWndEventArgs e)
+        private void reLayoutMainWnd(object sender, ylHstCCtrl.reLayoutMainWndEventArgs e)
         {
             reLayout();
         }
@@ -860,7 +860,7 @@ namespace ZenroRia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void updateLocalCfg(object sender, lanveVexCCtrl.updateLocalCfgEventArgs e)
+        private void updateLocalCfg(object sender, ylHstCCtrl.updateLocalCfgEventArgs e)
         {
             CHstLocalConfig cfg = e.cfg;
             updatePrjInfo(cfg);
@@ -995,7 +995,7 @@ namespace ZenroRia
 
         }
 
-        private void updateHoleInfo(lanveVexCfgDataStructure cfg)
+        private void updateHoleInfo(ylHstCfgDataStructure cfg)
         {
             tbHoleNo.Text = cfg.jobSetting.pileInfo.pileNO;
             tbOrificeHeight.Text = string.Format("{0:N2}", cfg.jobSetting.pileInfo.orificeHeight);
@@ -1043,7 +1043,7 @@ namespace ZenroRia
             cbScale.Text = string.Format("1:{0}", _ctrl.m_localCfg.OutputWigetProperties.waveScale);
         }
 
-        private void updatePrjInfo(lanveVexCfgDataStructure cfg)
+        private void updatePrjInfo(ylHstCfgDataStructure cfg)
         {
             // Locked values override the values from the file for project name, company and
             // tester.
@@ -2116,12 +2116,12 @@ namespace ZenroRia
             this.pbPileSect = new System.Windows.Forms.PictureBox();
             this.anaWave = new BSE.Windows.Forms.Panel();
             this.ResultWave = new ZenroRia.hstWave.lanveVexResultWave();
-            this.CursorInfo = new ZenroRia.hstWave.lanveVexCursorInfo();
+            this.CursorInfo = new ZenroRia.hstWave.ylHstCursorInfo();
             this.splitter1 = new BSE.Windows.Forms.Splitter();
             this.wave = new BSE.Windows.Forms.Panel();
             this.splitter3 = new BSE.Windows.Forms.Splitter();
-            this.OutputView = new ZenroRia.hstWave.lanveVexOutputView();
-            this.DataTable = new ZenroRia.hstWave.lanveVexDataTable();
+            this.OutputView = new ZenroRia.hstWave.ylHstOutputView();
+            this.DataTable = new ZenroRia.hstWave.ylHstDataTable();
             this.DoubleListWave = new ZenroRia.hstWave.lanveVexDoubleListWave();
             this.pointWave = new ZenroRia.hstWave.lanveVexPointWaveWidget();
             this.splitter2 = new BSE.Windows.Forms.Splitter();
@@ -3341,7 +3341,7 @@ namespace ZenroRia
         private BSE.Windows.Forms.Panel prjInfo;
         private BSE.Windows.Forms.Panel anaWave;
         private BSE.Windows.Forms.Splitter splitter1;
-        private hstWave.lanveVexCursorInfo CursorInfo;
+        private hstWave.ylHstCursorInfo CursorInfo;
         private System.Windows.Forms.ToolStripMenuItem tmsOpen;
         private System.Windows.Forms.ToolStripMenuItem tsmResultFile;
         private System.Windows.Forms.ToolStripMenuItem tsmSave;
@@ -3399,10 +3399,10 @@ namespace ZenroRia
         private System.Windows.Forms.ToolStripMenuItem tsmFilter;
         private System.Windows.Forms.ToolStripMenuItem tsmCalculator;
         private BSE.Windows.Forms.Panel wave;
-        private hstWave.lanveVexDataTable DataTable;
+        private hstWave.ylHstDataTable DataTable;
         private hstWave.lanveVexDoubleListWave DoubleListWave;
         private hstWave.lanveVexPointWaveWidget pointWave;
-        private hstWave.lanveVexOutputView OutputView;
+        private hstWave.ylHstOutputView OutputView;
         private BSE.Windows.Forms.Splitter splitter2;
         private BSE.Windows.Forms.Splitter splitter3;
         private hstWave.lanveVexResultWave ResultWave;

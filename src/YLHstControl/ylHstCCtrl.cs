@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ylHstDs;
+using YLHstControl.ylHstDs;
 using static YLHstControl.ylHstCData;
 
 namespace YLHstControl
@@ -505,7 +505,7 @@ namespace YLHstControl
         private ylHstCConfig _config;
         private ylHstCOperate _operate;
         private ylHstCState _state;
-        private ylHstCAlgorithm _algorithm;
+        private lanveVexCAlgorithm _algorithm;
 
         public string m_curFileName => _curFileName;
         /// <summary>
@@ -515,7 +515,7 @@ namespace YLHstControl
         public bool m_hasData => _data.m_loadDataStatus;
 
 
-        public ylHstCAlgorithm m_algorithm => _algorithm;
+        public lanveVexCAlgorithm m_algorithm => _algorithm;
 
         /// <summary>
         /// Gets the m hst data.
@@ -714,7 +714,7 @@ namespace YLHstControl
         {
             // The algorithm and config are created before the data object because they receive
             // this controller and may be used while the data loads.
-            _algorithm = new ylHstCAlgorithm(this);
+            _algorithm = new lanveVexCAlgorithm(this);
             _config = new ylHstCConfig(this);
             // The local config is written out right after it is built, before any data file is
             // opened.

@@ -4,7 +4,7 @@ using System.Text;
 using System.Linq;
 using System.Xml;
 using System.IO;
-using zenroRia;
+using ZenroRia;
 
 namespace YLHstControl
 {
@@ -604,7 +604,7 @@ namespace YLHstControl
                     }
                 }
 
-				ylHstCAlgorithm.judge(curveData.ToArray(), curveData.Count, sectData.points[depthIdx].interval,
+				lanveVexCAlgorithm.judge(curveData.ToArray(), curveData.Count, sectData.points[depthIdx].interval,
 									firstWaveMinTime, PSTConstant.defFreq, ref sectData.points[depthIdx].firstAmpTime, ref sectData.points[depthIdx].firstTime);
 
 				// The amplitude time may not come before the threshold crossing, and the first
@@ -1719,7 +1719,7 @@ namespace YLHstControl
                     }
                 }
 
-                ylHstCAlgorithm.judge(curveData.ToArray(), curveData.Count, sect.points[pointIdx].interval,
+                lanveVexCAlgorithm.judge(curveData.ToArray(), curveData.Count, sect.points[pointIdx].interval,
                                     firstWaveMinTime, PSTConstant.defFreq, ref sect.points[pointIdx].firstAmpTime, ref sect.points[pointIdx].firstTime);
 
                 sect.points[pointIdx].firstAmpTime = Math.Max(sect.points[pointIdx].firstAmpTime, judgeMaxTime);
@@ -1765,7 +1765,7 @@ namespace YLHstControl
                     freqData.Clear();
 
                     //注意计算采样频率与波形索引的统一关系
-                    ylHstCAlgorithm.GetSpectrumData(sect.points[k].data, ref sect.points[k].freqData, (float)sect.points[k].interval, 1);
+                    lanveVexCAlgorithm.GetSpectrumData(sect.points[k].data, ref sect.points[k].freqData, (float)sect.points[k].interval, 1);
 
                     sect.points[k].freqIndex = 0;
 

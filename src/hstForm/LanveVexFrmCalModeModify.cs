@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LanveVexControl;
+using YLHstControl;
 
 namespace ZenroRia.hstForm
 {
@@ -13,11 +13,11 @@ namespace ZenroRia.hstForm
     /// </summary>
     public class LanveVexFrmCalModeModify : Form
     {
-        private lanveVexCCtrl _ctrl;
-        private List<lanveVexDs.CHstResultSoilLayer> soils;
-        private List<lanveVexDs.CHstResultSoilLayer> backSoil;
-        private lanveVexCConfig.COutputWigetProperties param;
-        private lanveVexCConfig.COutputWigetProperties backParam;
+        private ylHstCCtrl _ctrl;
+        private List<ylHstDs.CHstResultSoilLayer> soils;
+        private List<ylHstDs.CHstResultSoilLayer> backSoil;
+        private ylHstCConfig.COutputWigetProperties param;
+        private ylHstCConfig.COutputWigetProperties backParam;
         private int _curSoilIndex;
         private System.ComponentModel.IContainer components = null;
         private GroupBox groupBox1;
@@ -54,7 +54,7 @@ namespace ZenroRia.hstForm
         /// false the constructor returns early, leaving the lists and settings null and the
         /// controls at their designer defaults.
         /// </summary>
-        public LanveVexFrmCalModeModify(ref lanveVexCCtrl ctrl, int soilIndex)
+        public LanveVexFrmCalModeModify(ref ylHstCCtrl ctrl, int soilIndex)
         {
             this.InitializeComponent();
             this._ctrl = ctrl;
@@ -64,10 +64,10 @@ namespace ZenroRia.hstForm
             }
             // soils and param are the working values that the handlers edit. backSoil and
             // backParam come from separate Clone calls and are what Cancel restores.
-            this.soils = LanveVexControl.lanveVexCAlgorithm.Clone<List<lanveVexDs.CHstResultSoilLayer>>(this._ctrl.m_hstData.hstResultSoilLayer);
-            this.backSoil = LanveVexControl.lanveVexCAlgorithm.Clone<List<lanveVexDs.CHstResultSoilLayer>>(this._ctrl.m_hstData.hstResultSoilLayer);
-            this.param = LanveVexControl.lanveVexCAlgorithm.Clone<lanveVexCConfig.COutputWigetProperties>(this._ctrl.m_localCfg.OutputWigetProperties);
-            this.backParam = LanveVexControl.lanveVexCAlgorithm.Clone<lanveVexCConfig.COutputWigetProperties>(this._ctrl.m_localCfg.OutputWigetProperties);
+            this.soils = YLHstControl.lanveVexCAlgorithm.Clone<List<ylHstDs.CHstResultSoilLayer>>(this._ctrl.m_hstData.hstResultSoilLayer);
+            this.backSoil = YLHstControl.lanveVexCAlgorithm.Clone<List<ylHstDs.CHstResultSoilLayer>>(this._ctrl.m_hstData.hstResultSoilLayer);
+            this.param = YLHstControl.lanveVexCAlgorithm.Clone<ylHstCConfig.COutputWigetProperties>(this._ctrl.m_localCfg.OutputWigetProperties);
+            this.backParam = YLHstControl.lanveVexCAlgorithm.Clone<ylHstCConfig.COutputWigetProperties>(this._ctrl.m_localCfg.OutputWigetProperties);
             // This must be set before init(), which reads soils[_curSoilIndex].
             this._curSoilIndex = soilIndex;
             this.init();
@@ -81,15 +81,15 @@ namespace ZenroRia.hstForm
                 // loading.
                 switch (param.outputMode)
                 {
-                    case lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode1:
+                    case ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1:
                         this.cbMode1.Checked = true;
                         this.cbMode2.Checked = false;
                         break;
-                    case lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode2:
+                    case ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2:
                         this.cbMode1.Checked = false;
                         this.cbMode2.Checked = true;
                         break;
-                    case lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputNone:
+                    case ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputNone:
                         this.cbMode1.Checked = false;
                         this.cbMode2.Checked = false;
                         break;
@@ -102,10 +102,10 @@ namespace ZenroRia.hstForm
                 // SelectedIndexChanged only if the index actually changes.
                 switch (param.calMode)
                 {
-                    case lanveVexCConfig.COutputWigetProperties.eCalMode.eCalMode1:
+                    case ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1:
                         this.tabControl1.SelectTab(this.tbCalMode1);
                         break;
-                    case lanveVexCConfig.COutputWigetProperties.eCalMode.eCalMode2:
+                    case ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode2:
                         this.tabControl1.SelectTab(this.tbCalMode2);
                         break;
                     default:
@@ -151,17 +151,17 @@ namespace ZenroRia.hstForm
             txtWaveExplain.Enabled = cbMode2.Checked;
             if (cbMode1.Checked)
             {
-                param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
+                param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
             }
             else
             {
                 if (cbMode2.Checked)
                 {
-                    param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
+                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
                 }
                 else
                 {
-                    param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputNone;
+                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputNone;
                 }
             }
             _ctrl.setOutputWigetProperties(param);
@@ -181,17 +181,17 @@ namespace ZenroRia.hstForm
             this.tabControl1.Enabled = cbMode1.Checked;
             if (cbMode1.Checked)
             {
-                param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
+                param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
             }
             else
             {
                 if (cbMode2.Checked)
                 {
-                    param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode2;
+                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2;
                 }
                 else
                 {
-                    param.outputMode = lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputNone;
+                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputNone;
                 }
             }  
             _ctrl.setOutputWigetProperties(param);
@@ -201,7 +201,7 @@ namespace ZenroRia.hstForm
         {
             // The tab index is cast directly to eCalMode. The enum order must therefore match the
             // order in which the tabs were added: tbCalMode1 first, then tbCalMode2.
-            param.calMode = (lanveVexCConfig.COutputWigetProperties.eCalMode)tabControl1.SelectedIndex;
+            param.calMode = (ylHstCConfig.COutputWigetProperties.eCalMode)tabControl1.SelectedIndex;
             _ctrl.setOutputWigetProperties(param);
         }
 
@@ -269,7 +269,7 @@ namespace ZenroRia.hstForm
             soils[this._curSoilIndex].sSpeed = sx;
             // Shear speed and Poisson ratio are tied together through pSpeed. Entering one
             // recomputes the other.
-            soils[this._curSoilIndex].poissonRatio = LanveVexControl.lanveVexCAlgorithm.calPoissonRatio(soils[this._curSoilIndex].sSpeed, soils[this._curSoilIndex].pSpeed);
+            soils[this._curSoilIndex].poissonRatio = YLHstControl.lanveVexCAlgorithm.calPoissonRatio(soils[this._curSoilIndex].sSpeed, soils[this._curSoilIndex].pSpeed);
             this._ctrl.setHstResultSoilLayer(soils);
         }
 
@@ -315,7 +315,7 @@ namespace ZenroRia.hstForm
             }
             soils[this._curSoilIndex].poissonRatio = sx;
             // This is the inverse of the calPoissonRatio step in txtSSpeed_Validating.
-            soils[this._curSoilIndex].sSpeed = LanveVexControl.lanveVexCAlgorithm.calSSpeed(soils[this._curSoilIndex].poissonRatio, soils[this._curSoilIndex].pSpeed);
+            soils[this._curSoilIndex].sSpeed = YLHstControl.lanveVexCAlgorithm.calSSpeed(soils[this._curSoilIndex].poissonRatio, soils[this._curSoilIndex].pSpeed);
             this._ctrl.setHstResultSoilLayer(soils);
         }
 

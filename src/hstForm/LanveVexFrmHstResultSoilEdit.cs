@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using LanveVexControl;
+using YLHstControl;
 using ZenroRia.Properties;
-using LanveVexControl.lanveVexDs;
+using YLHstControl.ylHstDs;
 
 namespace ZenroRia.hstForm
 {
     public partial class LanveVexFrmHstResultSoilEdit : Form
     {
-        lanveVexCCtrl _ctrl;
+        ylHstCCtrl _ctrl;
         int curSoilIdx;
         /// <summary>
         /// This is the value restored when an end-depth entry is rejected.
         /// </summary>
         float curEndDepth;
         List<CHstResultSoilLayer> soils;
-        public LanveVexFrmHstResultSoilEdit(ref lanveVexCCtrl ctrl)
+        public LanveVexFrmHstResultSoilEdit(ref ylHstCCtrl ctrl)
         {
             InitializeComponent();
             _ctrl = ctrl;

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using ZenroRia.Properties;
-using LanveVexControl;
-using LanveVexControl.lanveVexDs;
+using YLHstControl;
+using YLHstControl.ylHstDs;
 
 namespace ZenroRia.hstForm
 {
     public class LanveVexFrmMiseringSoilEdit : System.Windows.Forms.Form
     {                
-        private lanveVexCCtrl _ctrl;
+        private ylHstCCtrl _ctrl;
 
         int curSoilIdx;
         float curEndDepth;
@@ -33,7 +33,7 @@ namespace ZenroRia.hstForm
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txtSoilDesc;
 
-        public LanveVexFrmMiseringSoilEdit(ref lanveVexCCtrl ctrl)
+        public LanveVexFrmMiseringSoilEdit(ref ylHstCCtrl ctrl)
         {
             InitializeComponent();
             _ctrl = ctrl;

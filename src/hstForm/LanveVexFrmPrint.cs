@@ -5,8 +5,8 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Drawing;
 using ZenroRia.hstReport;
-using ZenroRia.report.evteVanReportDs;
-using LanveVexControl;
+using static ZenroRia.report.evteVanReportDs;
+using YLHstControl;
 using Res = ZenroRia.Properties.Resources;
 
 
@@ -18,13 +18,13 @@ namespace ZenroRia.hstForm
         /// Dialog that loads the report layout from report.cfg into the controls, writes it back on
         /// every print, preview, export or exit, and builds a evteVanHstReport from the saved layout.
         /// </summary>
-        private LanveVexReportLayoutArgs layoutArgs;         //报表排版参数
+        private YLHstReportLayoutArgs layoutArgs;         //报表排版参数
         private float ratio;                      //屏幕分辨率 单位 毫米转像素
-        private lanveVexCCtrl _ctrl;
+        private ylHstCCtrl _ctrl;
 
         const string cfgfileName = "report.cfg";
 
-        public LanveVexFrmPrint(ref lanveVexCCtrl controller)
+        public LanveVexFrmPrint(ref ylHstCCtrl controller)
             : base()
         {
             InitializeComponent();
@@ -41,7 +41,7 @@ namespace ZenroRia.hstForm
             _ctrl = controller;
 
             //初始化界面
-            layoutArgs = new LanveVexReportLayoutArgs();
+            layoutArgs = new YLHstReportLayoutArgs();
             refreshLayoutFile(cfgfileName); //读取配置
         }
         /// <summary>
@@ -229,24 +229,24 @@ namespace ZenroRia.hstForm
 
             // Each data section is created anew, so nothing from the loaded file survives unless a
             // control sets it.
-            report.LayoutArgs.dataWaveList = new LanveVexWaveList();
+            report.LayoutArgs.dataWaveList = new YLHstWaveList();
             report.LayoutArgs.dataWaveList.show = chkExportWaveList.Checked;
             report.LayoutArgs.dataWaveList.showCH12List = chkCH12WaveList.Checked;
             report.LayoutArgs.dataWaveList.showCH13List = chkCH13WaveList.Checked;
 
-            report.LayoutArgs.dataVHistogram = new LanveVexVHistogram();
+            report.LayoutArgs.dataVHistogram = new YLHstVHistogram();
             report.LayoutArgs.dataVHistogram.show = chkExportVHistogram.Checked;
             report.LayoutArgs.dataVHistogram.showVPH = chkVPH.Checked;
             report.LayoutArgs.dataVHistogram.showCH12V = chkCH12V.Checked;
             report.LayoutArgs.dataVHistogram.showCH13V = chkCH13V.Checked;
 
-            report.LayoutArgs.dataSummary = new LanveVexSummaryTable();
+            report.LayoutArgs.dataSummary = new YLHstSummaryTable();
             report.LayoutArgs.dataSummary.show = chkExportSummaryTable.Checked;
 
-            report.LayoutArgs.dataSrcTable = new LanveVexSrcTable();
+            report.LayoutArgs.dataSrcTable = new YLHstSrcTable();
             report.LayoutArgs.dataSrcTable.show = this.chkExportSrcTable.Checked;
 
-            report.LayoutArgs.option = new LanveVexOption();
+            report.LayoutArgs.option = new YLHstOption();
             report.LayoutArgs.option.printerType = this.cbPrinter.Text;
 
             report.LayoutArgs.option.WaveViewTypeIndex = cbViewStyle.SelectedIndex;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using ZenroRia.hstForm;
 using ZenroRia.hstWave;
 using ZenroRia.report;
-using LanveVexControl;
+using YLHstControl;
 
 namespace ZenroRia.hstReport
 {
@@ -21,7 +21,7 @@ namespace ZenroRia.hstReport
     /// </summary>
     class evteVanHstReport
     {
-        public ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs LayoutArgs;
+        public ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs LayoutArgs;
         private System.Drawing.Printing.PrintDocument printDoc;
         private ZenroRia.hstReport.printPreviewDlg printPrevDlg;
         private System.Windows.Forms.PrintDialog printDlg;
@@ -74,7 +74,7 @@ namespace ZenroRia.hstReport
         /// loop index.
         /// </summary>
         private System.Collections.Generic.List<int> dataSeq;
-        private LanveVexControl.lanveVexCCtrl _ctrl;
+        private YLHstControl.ylHstCCtrl _ctrl;
         private string headerTextSuffix;
         private float dpi;
         /// <summary>
@@ -105,7 +105,7 @@ namespace ZenroRia.hstReport
         /// </summary>
         /// <param name="args"></param>
         /// <param name="controller"></param>
-        public evteVanHstReport(ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs args, ref LanveVexControl.lanveVexCCtrl controller)
+        public evteVanHstReport(ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs args, ref YLHstControl.ylHstCCtrl controller)
         {
             // The layout loaded from file is used as is. The paper size below takes its width and
             // height in hundredths of an inch, as PrintDocument expects.
@@ -147,7 +147,7 @@ namespace ZenroRia.hstReport
         /// <param name="style"></param>
         public evteVanHstReport(int width, int height, int mLeft, int mRight, int mTop, int mBottom, int titleSize, int bodySize, int style)
         {
-            this.LayoutArgs = new ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs();
+            this.LayoutArgs = new ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs();
             this._getDpi();
             // Converts millimetres to device units: dpi / 25.4 units per mm. At 96 DPI that is
             // about 3.78, so a 210 mm width becomes 794.
@@ -177,7 +177,7 @@ namespace ZenroRia.hstReport
             int report_Height = LayoutArgs.PaperHeight - LayoutArgs.MarginTop - LayoutArgs.MarginBottom;
 
             // The title row height is passed as twice the title font size.
-            LayoutArgs.Layout = new ZenroRia.report.evteVanReportDs.LanveVexReportLayout(report_Width, report_Height, style, titleSize * 2, bodySize);
+            LayoutArgs.Layout = new ZenroRia.report.evteVanReportDs.YLHstReportLayout(report_Width, report_Height, style, titleSize * 2, bodySize);
         }
         /// <summary>
         /// 添加标题
@@ -186,7 +186,7 @@ namespace ZenroRia.hstReport
         /// <param name="size"></param>
         public void AppendReportTitle(string text, int size)
         {
-            LayoutArgs.Title = new ZenroRia.report.evteVanReportDs.LanveVexReportTitle(text, size);
+            LayoutArgs.Title = new ZenroRia.report.evteVanReportDs.YLHstReportTitle(text, size);
         }
         /// <summary>
         /// 添加顶部文本
@@ -197,7 +197,7 @@ namespace ZenroRia.hstReport
         /// <param name="show"></param>
         public void AppendReportHeader(string text, ZenroRia.report.evteVanReportDs.ETextAlign align, int size, bool show)
         {
-            LayoutArgs.Header = new ZenroRia.report.evteVanReportDs.LanveVexReportHeaderBottom(text, align, size, show);
+            LayoutArgs.Header = new ZenroRia.report.evteVanReportDs.YLHstReportHeaderBottom(text, align, size, show);
         }
         /// <summary>
         /// 添加底部文本
@@ -208,7 +208,7 @@ namespace ZenroRia.hstReport
         /// <param name="show"></param>
         public void AppendReportFooter(string text, ZenroRia.report.evteVanReportDs.ETextAlign align, int size, bool show)
         {
-            LayoutArgs.Footer = new ZenroRia.report.evteVanReportDs.LanveVexReportHeaderBottom(text, align, size, show);
+            LayoutArgs.Footer = new ZenroRia.report.evteVanReportDs.YLHstReportHeaderBottom(text, align, size, show);
         }
         /// <summary>
         /// 添加页码
@@ -218,7 +218,7 @@ namespace ZenroRia.hstReport
         /// <param name="show"></param>
         public void AppendReportPageNum(ZenroRia.report.evteVanReportDs.ETextAlign align, int style, bool show)
         {
-            LayoutArgs.PageNum = new ZenroRia.report.evteVanReportDs.LanveVexReportPageNum(align, style, show);
+            LayoutArgs.PageNum = new ZenroRia.report.evteVanReportDs.YLHstReportPageNum(align, style, show);
         }
         /// <summary>
         /// 添加装订线
@@ -234,7 +234,7 @@ namespace ZenroRia.hstReport
             // factor as the page margins.
             float fUnit = dpi * 10 / 254;
 
-            LayoutArgs.bindingLine = new ZenroRia.report.evteVanReportDs.LanveVexReportBindingLine(Convert.ToInt32(margin * fUnit), localtion, style, show);
+            LayoutArgs.bindingLine = new ZenroRia.report.evteVanReportDs.YLHstReportBindingLine(Convert.ToInt32(margin * fUnit), localtion, style, show);
         }
         /// <summary>
         /// 弹出预览窗口
@@ -302,7 +302,7 @@ namespace ZenroRia.hstReport
         /// 获取平铺每页显示的深度 
         /// </summary>
         /// <returns></returns>
-        private int getMperPage(ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs Layout, int sectIndex)
+        private int getMperPage(ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs Layout, int sectIndex)
         {
             int meterPerPage = 0;
             switch (Layout.option.WaveViewTypeIndex)
@@ -411,7 +411,7 @@ namespace ZenroRia.hstReport
         /// Loads a layout from a file relative to the application folder. It returns false with a
         /// null result if the file is missing or cannot be deserialised.
         /// </summary>
-        public static bool ReadReportLayout(out ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs layoutArgs, string fname)
+        public static bool ReadReportLayout(out ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs layoutArgs, string fname)
         {
             string pathToSave = AppDomain.CurrentDomain.BaseDirectory + fname;
             if (!System.IO.File.Exists(pathToSave))
@@ -421,12 +421,12 @@ namespace ZenroRia.hstReport
             }
             try
             {
-                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs));
+                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs));
                 using (System.IO.FileStream stream = new System.IO.FileStream(pathToSave, FileMode.Open, FileAccess.Read))
                 {
                     // The `as` cast yields null for a file of another type. That case still
                     // returns true, so callers should check the result.
-                    layoutArgs = serializer.ReadObject(stream) as ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs;
+                    layoutArgs = serializer.ReadObject(stream) as ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs;
                     stream.Close();
                 }
             }
@@ -441,12 +441,12 @@ namespace ZenroRia.hstReport
         /// Writes the layout next to the executable and overwrites any existing file. Any exception
         /// is reported only as false.
         /// </summary>
-        public static bool SaveReportLayout(ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs layoutArgs, string fname)
+        public static bool SaveReportLayout(ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs layoutArgs, string fname)
         {
             string pathToSave = AppDomain.CurrentDomain.BaseDirectory + fname;
             try
             {
-                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(ZenroRia.report.evteVanReportDs.LanveVexReportLayoutArgs));
+                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(ZenroRia.report.evteVanReportDs.YLHstReportLayoutArgs));
                 using (System.IO.FileStream stream = new System.IO.FileStream(pathToSave, FileMode.Create, FileAccess.Write))
                 {
                     serializer.WriteObject(stream, layoutArgs);
@@ -695,7 +695,7 @@ namespace ZenroRia.hstReport
         private void _printGeneralHeader(ref System.Drawing.Graphics graph)
         {
             //cal zoom factor
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = LayoutArgs.Layout.ReportWidth;
             int report_Height = LayoutArgs.Layout.ReportHeight - layout.TitleHeight;
 
@@ -715,7 +715,7 @@ namespace ZenroRia.hstReport
             start_Y = LayoutArgs.MarginTop * zoomRatio + layout.TitleHeight * zoomRatio;
             // The outer frame spans the whole body under the title. Rows are drawn inside its top.
             graph.DrawRectangle(pen, start_X, start_Y, report_Width, report_Height);
-            LanveVexControl.lanveVexDs.CPstJobParam jobparam = this._ctrl.m_JobSetting;
+            YLHstControl.ylHstDs.CPstJobParam jobparam = this._ctrl.m_JobSetting;
             //第1行
             rect.X = start_X + 10 * zoomRatio;
             rect.Y = start_Y;
@@ -864,7 +864,7 @@ namespace ZenroRia.hstReport
         private void _printVHistogram(ref System.Drawing.Graphics grap, ZenroRia.report.evteVanReportDs.drawType type = ZenroRia.report.evteVanReportDs.drawType.ExportPrint)
         {
 
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             float report_Width = LayoutArgs.Layout.ReportWidth;
             float report_Height = LayoutArgs.Layout.ReportHeight - layout.TitleHeight;
             float start_X = 0, start_Y = 0;
@@ -950,8 +950,8 @@ namespace ZenroRia.hstReport
                 endDepth = this._ctrl.m_hstData.sectData[0].destStartDepth;
             }
             lanveVexPublicDrawing drawing = new lanveVexPublicDrawing();
-            drawing.drawScale(grap, rectVelocity, startDepth, endDepth, Color.Black, "", LanveVexControl.lanveVexDs.eScaleDirect.eScaleDirectLeft);
-            drawing.drawScale(grap, rectScale, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd, Color.Black, "km/s", LanveVexControl.lanveVexDs.eScaleDirect.eScaleDirectDown);
+            drawing.drawScale(grap, rectVelocity, startDepth, endDepth, Color.Black, "", YLHstControl.ylHstDs.eScaleDirect.eScaleDirectLeft);
+            drawing.drawScale(grap, rectScale, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd, Color.Black, "km/s", YLHstControl.ylHstDs.eScaleDirect.eScaleDirectDown);
             List<float> VpValue = new List<float>();//ch12-13
             List<float> V12Value = new List<float>();
             List<float> V13Value = new List<float>();
@@ -973,9 +973,9 @@ namespace ZenroRia.hstReport
             // their neighbours.
             if (this._ctrl.isCurveSmooth)
             {
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref VpValue);
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref V12Value);
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref V13Value);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref VpValue);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref V12Value);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref V13Value);
             }
             if (LayoutArgs.dataVHistogram.showVPH)
                 drawing.drawWave(grap, rectWave, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd, startDepth, endDepth, VpValue, destDepth, this._ctrl.m_localCfg.ColorAndFont.waveVdiffColor);
@@ -994,7 +994,7 @@ namespace ZenroRia.hstReport
         /// <param name="type"></param>
         private void _printWaveList(ref System.Drawing.Graphics grap, ZenroRia.report.evteVanReportDs.drawType type = ZenroRia.report.evteVanReportDs.drawType.ExportPrint)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = LayoutArgs.Layout.ReportWidth;
             int report_Height = LayoutArgs.Layout.ReportHeight - layout.TitleHeight;
 
@@ -1050,7 +1050,7 @@ namespace ZenroRia.hstReport
                     break;
             }
             #region 绘制实测波形数据
-            LanveVexControl.lanveVexDs.lanveVexFileDataStructure hstData = this._ctrl.m_hstData;
+            YLHstControl.ylHstDs.ylHstFileDataStructure hstData = this._ctrl.m_hstData;
 
             // Two columns only when both channels are shown. With one column, the channel switches
             // to 1 when only CH13 is shown.
@@ -1188,7 +1188,7 @@ namespace ZenroRia.hstReport
                     int sampleCnt = this._ctrl.depthTransToIdx(_offsetY);//深度转换到采样点索引
                     if (sampleCnt >= 0)
                     {
-                        LanveVexControl.lanveVexDs.CPstPointData pData = hstData.sectData[ch].points[sampleCnt];
+                        YLHstControl.ylHstDs.CPstPointData pData = hstData.sectData[ch].points[sampleCnt];
                         float pGain = pData.gain;
                         float gain_coe = 1F;
                         float iDelay = pData.delay;
@@ -1367,7 +1367,7 @@ namespace ZenroRia.hstReport
 
         private void _printSummary(ref System.Drawing.Graphics grap, ZenroRia.report.evteVanReportDs.drawType type = ZenroRia.report.evteVanReportDs.drawType.ExportPrint)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
 
             int report_Width = LayoutArgs.Layout.ReportWidth;
             int report_Height = LayoutArgs.Layout.ReportHeight - layout.TitleHeight;
@@ -1504,7 +1504,7 @@ namespace ZenroRia.hstReport
             grap.DrawLine(pen, rectDraw.Right, rectDraw.Top, rectDraw.Right, rectDraw.Bottom);
 
             // Works on a copy, so drawing never changes the controller's list.
-            List<LanveVexControl.lanveVexDs.CMiseringSoilLayer> cData = LanveVexControl.lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
+            List<YLHstControl.ylHstDs.CMiseringSoilLayer> cData = YLHstControl.lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
 
 
             // Pixels per metre. For example, 600 px over 10 m gives 60.
@@ -1603,7 +1603,7 @@ namespace ZenroRia.hstReport
             grap.DrawString(ZenroRia.Properties.Resources.String30, font, brush, rectDraw, format);
             rectDraw.Y += rectDraw.Height;
             grap.DrawLine(pen, rectDraw.Right, rectDraw.Top, rectDraw.Right, rectDraw.Bottom);
-            drawing.drawScale(grap, rectDraw, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd, Color.Black, "km/s", LanveVexControl.lanveVexDs.eScaleDirect.eScaleDirectTop);
+            drawing.drawScale(grap, rectDraw, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, this._ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd, Color.Black, "km/s", YLHstControl.ylHstDs.eScaleDirect.eScaleDirectTop);
             rectDraw.Y -= 2 * rowHeight * zoomRatio;
             //CH1，CH2..两列 单层波速 厚度 平均波速
             rectDraw.X += rectDraw.Width;
@@ -1705,7 +1705,7 @@ namespace ZenroRia.hstReport
                     }
                 }
             }
-            else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == LanveVexControl.lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
+            else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
             {
                 rectDraw.X += rectDraw.Width;
                 // Mode 2 uses one wide explanation column covering colCnt-12 units, which is 4 in
@@ -1722,7 +1722,7 @@ namespace ZenroRia.hstReport
             rectDraw.Height = (int)(waveHeight);
             grap.DrawLine(pen, rectDraw.Right, rectDraw.Top, rectDraw.Right, rectDraw.Bottom);
             //CH1，CH2..两列 深度刻度
-            drawing.drawScale(grap, rectDraw, startdepth, endDepth, Color.Black, "", LanveVexControl.lanveVexDs.eScaleDirect.eScaleDirectLeft);
+            drawing.drawScale(grap, rectDraw, startdepth, endDepth, Color.Black, "", YLHstControl.ylHstDs.eScaleDirect.eScaleDirectLeft);
             //等效波速
             List<float> diffVelocity = new List<float>();
             List<float> cH12Velocity = new List<float>();
@@ -1739,9 +1739,9 @@ namespace ZenroRia.hstReport
             }
             if (this._ctrl.isCurveSmooth)
             {
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref diffVelocity);
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref cH12Velocity);
-                LanveVexControl.lanveVexCAlgorithm.CurveSmooth(ref cH13Velocity);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref diffVelocity);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref cH12Velocity);
+                YLHstControl.lanveVexCAlgorithm.CurveSmooth(ref cH13Velocity);
             }
             rectDraw.X += rectDraw.Width;
             rectDraw.Width = (int)(colWidtheT * 5);
@@ -1779,7 +1779,7 @@ namespace ZenroRia.hstReport
             rectDraw.Width = (int)(colWidtheT);
             rectDraw.Height = (int)(waveHeight);
 
-            List<LanveVexControl.lanveVexDs.CHstResultSoilLayer> resultCData = LanveVexControl.lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+            List<YLHstControl.ylHstDs.CHstResultSoilLayer> resultCData = YLHstControl.lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
 
 
             float resultUnitHeight = waveHeight / depth;
@@ -1823,7 +1823,7 @@ namespace ZenroRia.hstReport
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
-                                grap.DrawString(LanveVexControl.lanveVexCAlgorithm.calEd(resultCData[i].poissonRatio, resultCData[i].capacity, resultCData[i].pSpeed).ToString("f2"), font, brush, rectDraw, format);
+                                grap.DrawString(YLHstControl.lanveVexCAlgorithm.calEd(resultCData[i].poissonRatio, resultCData[i].capacity, resultCData[i].pSpeed).ToString("f2"), font, brush, rectDraw, format);
                             }
                             if (this._ctrl.m_localCfg.OutputWigetProperties.eShowRockSpeed1)
                             {
@@ -1853,7 +1853,7 @@ namespace ZenroRia.hstReport
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
-                                grap.DrawString(LanveVexControl.lanveVexCAlgorithm.calEd(resultCData[i].poissonRatio, resultCData[i].capacity, resultCData[i].pSpeed).ToString("f2"), font, brush, rectDraw, format);
+                                grap.DrawString(YLHstControl.lanveVexCAlgorithm.calEd(resultCData[i].poissonRatio, resultCData[i].capacity, resultCData[i].pSpeed).ToString("f2"), font, brush, rectDraw, format);
                             }
                             if (this._ctrl.m_localCfg.OutputWigetProperties.eShowRockSpeed2)
                             {
@@ -1864,7 +1864,7 @@ namespace ZenroRia.hstReport
                             }
                         }
                     }
-                    else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == LanveVexControl.lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
+                    else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
                     {
                         rectDraw.X += rectDraw.Width;
                         rectDraw.Width = (int)(colWidtheT * (colCnt - 12));
@@ -1906,7 +1906,7 @@ namespace ZenroRia.hstReport
                         colCnt += 1;//岩波速度
                 }
             }
-            else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == LanveVexControl.lanveVexCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
+            else if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2)
             {
                 colCnt += 4;
             }
@@ -1919,7 +1919,7 @@ namespace ZenroRia.hstReport
         /// <param name="type"></param>
         private void _printSourceData(ref System.Drawing.Graphics grap, ZenroRia.report.evteVanReportDs.drawType type = ZenroRia.report.evteVanReportDs.drawType.ExportPrint)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
 
             int report_Width = LayoutArgs.Layout.ReportWidth;
             int report_Height = LayoutArgs.Layout.ReportHeight - layout.TitleHeight;
@@ -1976,9 +1976,9 @@ namespace ZenroRia.hstReport
             }
             #region  节点数据统计(打印需要整桩输出 需要重新计算)
 
-            LanveVexControl.lanveVexDs.lanveVexFileDataStructure hstData = this._ctrl.m_hstData;
+            YLHstControl.ylHstDs.ylHstFileDataStructure hstData = this._ctrl.m_hstData;
 
-            LanveVexControl.lanveVexCConfig.CDataWigetProperties.StandardNameList titleName = new LanveVexControl.lanveVexCConfig.CDataWigetProperties.StandardNameList(); ;
+            YLHstControl.ylHstCConfig.CDataWigetProperties.StandardNameList titleName = new YLHstControl.ylHstCConfig.CDataWigetProperties.StandardNameList(); ;
             int column_cnt = titleName.ht.Count;//表格列表数
 
             float col_Width = report_Width * 1.0F / column_cnt;//列像素宽度
@@ -2087,7 +2087,7 @@ namespace ZenroRia.hstReport
                 workbook.SummaryInformation = si;
                 NPOI.SS.UserModel.ISheet excelWorkSheet = workbook.CreateSheet("sheet1");
 
-                LanveVexControl.lanveVexCConfig.CDataWigetProperties.StandardNameList titleName = new LanveVexControl.lanveVexCConfig.CDataWigetProperties.StandardNameList();
+                YLHstControl.ylHstCConfig.CDataWigetProperties.StandardNameList titleName = new YLHstControl.ylHstCConfig.CDataWigetProperties.StandardNameList();
                 int column_cnt = titleName.ht.Count;//表格列表数
 
                 NPOI.SS.UserModel.IRow currentRow = excelWorkSheet.CreateRow(0);
@@ -2098,7 +2098,7 @@ namespace ZenroRia.hstReport
                 }
                 //绘制数据
 
-                LanveVexControl.lanveVexDs.lanveVexFileDataStructure hstData = this._ctrl.m_hstData;
+                YLHstControl.ylHstDs.ylHstFileDataStructure hstData = this._ctrl.m_hstData;
 
                 float move = hstData.config.jobSetting.move;//mm
 
@@ -2660,7 +2660,7 @@ namespace ZenroRia.hstReport
         /// <param name="newTable"></param>
         private void WordMode1EditTableHead(Novacode.DocX document, out Novacode.Table newTable)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int table_Row = layout.ReportRows + 1;//行数 单节 4行数据 + 1行表格 = 5行
             int table_Col = 2;//列数
             //table init
@@ -2829,7 +2829,7 @@ namespace ZenroRia.hstReport
         /// <returns></returns>
         private void drawVHistogram(string fileName)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = layout.ReportWidth + 1;
             int report_Height = layout.ReportHeight - layout.TitleHeight - layout.RowHeight * layout.ReportRows;
             report_Height = (int)(report_Height * adjust);
@@ -2893,7 +2893,7 @@ namespace ZenroRia.hstReport
         /// <returns></returns>
         private void drawWaveList(string fileName)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = layout.ReportWidth + 1;
             int report_Height = layout.ReportHeight - layout.TitleHeight - layout.RowHeight * layout.ReportRows;
             report_Height = (int)(report_Height * adjust);
@@ -2955,7 +2955,7 @@ namespace ZenroRia.hstReport
         /// <returns></returns>
         private void drawSummary(string fileName)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = layout.ReportWidth + 1;
             int report_Height = layout.ReportHeight - layout.TitleHeight - layout.RowHeight * layout.ReportRows;
             report_Height = (int)(report_Height * adjust);
@@ -3017,7 +3017,7 @@ namespace ZenroRia.hstReport
         /// <returns></returns>
         private void drawSrcData(string fileName)
         {
-            ZenroRia.report.evteVanReportDs.LanveVexReportLayout layout = LayoutArgs.Layout;
+            ZenroRia.report.evteVanReportDs.YLHstReportLayout layout = LayoutArgs.Layout;
             int report_Width = layout.ReportWidth + 1;
             int report_Height = layout.ReportHeight - layout.TitleHeight - layout.RowHeight * layout.ReportRows;
             report_Height = (int)(report_Height * adjust);

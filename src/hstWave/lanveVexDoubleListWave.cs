@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static System.Math;
-using LanveVexControl;
-using static LanveVexControl.lanveVexCCtrl;
+using YLHstControl;
+using static YLHstControl.ylHstCCtrl;
 using ZenroRia.Properties;
 
 namespace ZenroRia.hstWave
@@ -14,7 +14,7 @@ namespace ZenroRia.hstWave
         /// This is set by init. Every member except the constructor, getFocus and setState reads
         /// it, so init must run first.
         /// </summary>
-        private lanveVexCCtrl _ctrl;
+        private ylHstCCtrl _ctrl;
 
         public lanveVexDoubleListWave()
         {
@@ -70,7 +70,7 @@ namespace ZenroRia.hstWave
         public void init( ref object ctrl)
         {
             // A ctrl of another type throws here.
-            _ctrl = (lanveVexCCtrl)ctrl;
+            _ctrl = (ylHstCCtrl)ctrl;
             this.lanveVexListWave.init(ref ctrl);
 
             //  更新控件的布局

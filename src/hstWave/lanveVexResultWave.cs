@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LanveVexControl;
+using YLHstControl;
 
 namespace ZenroRia.hstWave
 {
     public partial class lanveVexResultWave : UserControl
     {
-        private lanveVexCCtrl _ctrl;
+        private ylHstCCtrl _ctrl;
         private float _mouseX;
         private float _mouseY;
         private lanveVexPublicDrawing drawing = new lanveVexPublicDrawing();
@@ -21,14 +21,14 @@ namespace ZenroRia.hstWave
         }
 
         /// <summary>
-        /// The argument must hold an lanveVexCCtrl or null; any other object makes the cast throw.
+        /// The argument must hold an ylHstCCtrl or null; any other object makes the cast throw.
         /// Handlers are attached only when the controller already has data, so a control
         /// initialised without data never repaints on controller events. Each further call adds
         /// another set of handlers.
         /// </summary>
         public void init(ref object ctrl)
         {
-            _ctrl = (lanveVexCCtrl)ctrl;
+            _ctrl = (ylHstCCtrl)ctrl;
 
             _mouseX = 0;
             _mouseY = 0;
@@ -42,49 +42,49 @@ namespace ZenroRia.hstWave
         //刷新用
         private void registerObserverEvent()
         {
-            _ctrl.updateDepthEvent += new lanveVexCCtrl.updateDepthEventHandler(updateDepth);
-            _ctrl.updateHstResultSoilEvent += new lanveVexCCtrl.updateHstResultSoilEventHandler(updateHstResultSoil);
-            _ctrl.updateDataCfgEvent += new lanveVexCCtrl.updateDataCfgEventHandler(updateDataCfg);
-            _ctrl.alreadyUndoEvent += new lanveVexCCtrl.alreadyUndoEventEventHandler(alreadyUndo);
-            _ctrl.alreadyRedoEvent += new lanveVexCCtrl.alreadyRedoEventEventHandler(alreadyRedo);
-            _ctrl.adjFirstTimeEvent += new lanveVexCCtrl.adjFirstTimeEventHandler(adjFirstTime);
-            _ctrl.refreshUIEvent += new lanveVexCCtrl.refreshUIEventHandler(refrushUI);
-            _ctrl.updateResultWigetEvent += new lanveVexCCtrl.updateResultWigetEventHandler(updateResultWiget);
+            _ctrl.updateDepthEvent += new ylHstCCtrl.updateDepthEventHandler(updateDepth);
+            _ctrl.updateHstResultSoilEvent += new ylHstCCtrl.updateHstResultSoilEventHandler(updateHstResultSoil);
+            _ctrl.updateDataCfgEvent += new ylHstCCtrl.updateDataCfgEventHandler(updateDataCfg);
+            _ctrl.alreadyUndoEvent += new ylHstCCtrl.alreadyUndoEventEventHandler(alreadyUndo);
+            _ctrl.alreadyRedoEvent += new ylHstCCtrl.alreadyRedoEventEventHandler(alreadyRedo);
+            _ctrl.adjFirstTimeEvent += new ylHstCCtrl.adjFirstTimeEventHandler(adjFirstTime);
+            _ctrl.refreshUIEvent += new ylHstCCtrl.refreshUIEventHandler(refrushUI);
+            _ctrl.updateResultWigetEvent += new ylHstCCtrl.updateResultWigetEventHandler(updateResultWiget);
         }
 
         /// <summary>
         /// Every controller notification ends in Refresh, which repaints at once instead of
         /// waiting, as Invalidate does.
         /// </summary>
-        private void updateDepth(object sender, lanveVexCCtrl.updateDepthEventArgs e)
+        private void updateDepth(object sender, ylHstCCtrl.updateDepthEventArgs e)
         {
             Refresh();
         }
-        private void updateHstResultSoil(object sender, lanveVexCCtrl.updateHstResultSoilEventArgs e)
+        private void updateHstResultSoil(object sender, ylHstCCtrl.updateHstResultSoilEventArgs e)
         {
             Refresh();
         }
-        private void updateDataCfg(object sender, lanveVexCCtrl.updateDataCfgEventArgs e)
+        private void updateDataCfg(object sender, ylHstCCtrl.updateDataCfgEventArgs e)
         {
             Refresh();
         }
-        private void alreadyUndo(object sender, lanveVexCCtrl.alreadyUndoEventArgs e)
+        private void alreadyUndo(object sender, ylHstCCtrl.alreadyUndoEventArgs e)
         {
             Refresh();
         }
-        private void alreadyRedo(object sender, lanveVexCCtrl.alreadyRedoEventArgs e)
+        private void alreadyRedo(object sender, ylHstCCtrl.alreadyRedoEventArgs e)
         {
             Refresh();
         }
-        private void adjFirstTime(object sender, lanveVexCCtrl.adjFirstTimeEventArgs e)
+        private void adjFirstTime(object sender, ylHstCCtrl.adjFirstTimeEventArgs e)
         {
             Refresh();
         }
-        private void refrushUI(object sender, lanveVexCCtrl.refreshUIEventArgs e)
+        private void refrushUI(object sender, ylHstCCtrl.refreshUIEventArgs e)
         {
             Refresh();
         }
-        private void updateResultWiget(object sender, lanveVexCCtrl.updateResultWigetEventArgs e)
+        private void updateResultWiget(object sender, ylHstCCtrl.updateResultWigetEventArgs e)
         {
             Refresh();
         }
@@ -154,9 +154,9 @@ namespace ZenroRia.hstWave
             //max depth
             float fSampleStart = _ctrl.m_hstData.sectData[0].destStartDepth + _ctrl.m_hstData.config.jobSetting.move / 1000.0f;
     
-            drawing.drawScale(g, leftRule, 0, fSampleStart, Color.Black, "", lanveVexDs.eScaleDirect.eScaleDirectLeft);
+            drawing.drawScale(g, leftRule, 0, fSampleStart, Color.Black, "", ylHstDs.eScaleDirect.eScaleDirectLeft);
             drawing.drawScale(g, bottomRule, _ctrl.m_localCfg.ResultWigetProperties.VHCoordinateStart, _ctrl.m_localCfg.ResultWigetProperties.VHCoordinateEnd,
-                Color.Black, "km/s", lanveVexDs.eScaleDirect.eScaleDirectDown);
+                Color.Black, "km/s", ylHstDs.eScaleDirect.eScaleDirectDown);
 
             //calculate
             List<float> diffVList = new List<float>();
@@ -224,7 +224,7 @@ namespace ZenroRia.hstWave
             // No bounds check here: pointer positions over the rulers also report a depth, clamped
             // by getDepth.
             float depth = getDepth(0 , _mouseY);
-            _ctrl.UpdateCrossInfo(new lanveVexCCtrl.updateCrossInfoEventArgs(_ctrl, depth));
+            _ctrl.UpdateCrossInfo(new ylHstCCtrl.updateCrossInfoEventArgs(_ctrl, depth));
             Invalidate();
         }
 
@@ -256,7 +256,7 @@ namespace ZenroRia.hstWave
             _mouseX = 0;
             _mouseY = 0;
 
-            _ctrl.UpdateCrossInfo(new lanveVexCCtrl.updateCrossInfoEventArgs(_ctrl, _ctrl.curSelectDepth));
+            _ctrl.UpdateCrossInfo(new ylHstCCtrl.updateCrossInfoEventArgs(_ctrl, _ctrl.curSelectDepth));
         }
 
         private void contextMenuStrip1_Opened(object sender, EventArgs e)
@@ -295,21 +295,21 @@ namespace ZenroRia.hstWave
             // The item handlers below do not check _ctrl; they rely on Opened disabling the items
             // when there is no data. The properties are cloned and toggled so the live
             // configuration changes only through setResultWigetProperties.
-            lanveVexCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<lanveVexCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
+            ylHstCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<ylHstCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
             resultWigetProperties.eShowVCH12 = !resultWigetProperties.eShowVCH12;
             _ctrl.setResultWigetProperties(resultWigetProperties);
         }
 
         private void tsmShow13_Click(object sender, EventArgs e)
         {
-            lanveVexCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<lanveVexCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
+            ylHstCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<ylHstCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
             resultWigetProperties.eShowVCH13 = !resultWigetProperties.eShowVCH13;
             _ctrl.setResultWigetProperties(resultWigetProperties);
         }
 
         private void tsmShowVp_Click(object sender, EventArgs e)
         {
-            lanveVexCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<lanveVexCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
+            ylHstCConfig.CResultWigetProperties resultWigetProperties = lanveVexCAlgorithm.Clone<ylHstCConfig.CResultWigetProperties>(_ctrl.m_localCfg.ResultWigetProperties);
             resultWigetProperties.eShowDiffV = !resultWigetProperties.eShowDiffV;
             _ctrl.setResultWigetProperties(resultWigetProperties);
         }

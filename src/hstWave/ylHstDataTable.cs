@@ -177,7 +177,7 @@ namespace ZenroRia.hstWave
         private void repaintTable()
         {
             if (_ctrl == null || _ctrl.m_hasData == false) return;
-            ylHstCConfig.CLocalCfgProp localcfg = _ctrl.m_localCfg;
+            ylHstCConfig.CHstLocalConfig localcfg = _ctrl.m_localCfg;
             ylHstFileDataStructure data = _ctrl.m_hstData;
             tbDataTable.AllowUserToResizeRows = false;
             tbDataTable.AllowUserToAddRows = false;

@@ -153,7 +153,7 @@ namespace ZenroRia.hstWave
                 float yd = getDepth(_mouseY);
                 if (isPoint[0] == 0)
                 {
-                    List<CMiseringSoilLayer> ml = ylHstCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
+                    List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     for (int i = 0; i < ml.Count; i++)
                     {
                         // A depth exactly on a boundary selects the upper soil layer here, since
@@ -168,7 +168,7 @@ namespace ZenroRia.hstWave
                 }
                 else
                 {
-                    List<CHstResultSoilLayer> hl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+                    List<CHstResultSoilLayer> hl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                     for (int i = 0; i < hl.Count; i++)
                     {
                         if (hl[i].startDepth < yd && yd < hl[i].endDepth)
@@ -191,14 +191,14 @@ namespace ZenroRia.hstWave
             if ((isPoint.Count == 1) && (isPoint[0] == 1))
             {
                 float yd = getDepth(_mouseY);
-                List<CHstResultSoilLayer> cl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+                List<CHstResultSoilLayer> cl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                 for (int i = 0; i < cl.Count; i++)
                 {
                     if (cl[i].startDepth < yd && yd < cl[i].endDepth)
                     {
                         // Modeless editor for the layer under the cursor; this view keeps
                         // responding while it is open.
-                        hstForm.YLHstFrmCalModeModify f = new hstForm.YLHstFrmCalModeModify(ref this._ctrl, i);
+                        hstForm.LanveVexFrmCalModeModify f = new hstForm.LanveVexFrmCalModeModify(ref this._ctrl, i);
                         f.Show();
                     }
                 }
@@ -339,7 +339,7 @@ namespace ZenroRia.hstWave
             strRect.Height = (int)(waveHeight);
             grap.DrawLine(drawPen, strRect.Right, strRect.Top, strRect.Right, strRect.Bottom);
 
-            List<CMiseringSoilLayer> ml = ylHstCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);            
+            List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);            
             for (int i = 0; i < ml.Count; i++)
             {
                 // Pixels per metre of the visible window. Rows are stacked by adding each height
@@ -433,7 +433,7 @@ namespace ZenroRia.hstWave
             }
             if (vbScroll.Visible)
                 width -= vbScroll.Width;
-            ylHstPublicDrawing pd = new ylHstPublicDrawing();
+            lanveVexPublicDrawing pd = new lanveVexPublicDrawing();
 
             SolidBrush mySolidBrush = new SolidBrush(Color.Black);
             StringFormat drawFormat = new StringFormat();
@@ -596,9 +596,9 @@ namespace ZenroRia.hstWave
             }
             if (_ctrl.isCurveSmooth)
             {
-                ylHstCAlgorithm.CurveSmooth(ref velocityVdiff);
-                ylHstCAlgorithm.CurveSmooth(ref velocityVp);
-                ylHstCAlgorithm.CurveSmooth(ref velocityVn);
+                lanveVexCAlgorithm.CurveSmooth(ref velocityVdiff);
+                lanveVexCAlgorithm.CurveSmooth(ref velocityVp);
+                lanveVexCAlgorithm.CurveSmooth(ref velocityVn);
             }
 
             strRect.X += strRect.Width;
@@ -639,7 +639,7 @@ namespace ZenroRia.hstWave
             strRect.X += strRect.Width;
             strRect.Width = (int)(colWidth);
             strRect.Height = (int)(waveHeight);
-            List<CHstResultSoilLayer> cl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+            List<CHstResultSoilLayer> cl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
             float coefficient = waveHeight / _showDepth;
             for (int i = 0; i < cl.Count; i++)
             {
@@ -681,7 +681,7 @@ namespace ZenroRia.hstWave
                             {
                                 strRect.X += strRect.Width;
                                 strRect.Width = (int)(colWidth);
-                                grap.DrawString(ylHstCAlgorithm.calEd(cl[i].poissonRatio, cl[i].capacity, cl[i].pSpeed).ToString("f2"), drawFont, mySolidBrush, strRect, drawFormat);
+                                grap.DrawString(lanveVexCAlgorithm.calEd(cl[i].poissonRatio, cl[i].capacity, cl[i].pSpeed).ToString("f2"), drawFont, mySolidBrush, strRect, drawFormat);
                             }
                             if (_ctrl.m_localCfg.OutputWigetProperties.eShowRockSpeed1)
                             {
@@ -715,7 +715,7 @@ namespace ZenroRia.hstWave
                             {
                                 strRect.X += strRect.Width;
                                 strRect.Width = (int)(colWidth);
-                                grap.DrawString(ylHstCAlgorithm.calEd(cl[i].poissonRatio, cl[i].capacity, cl[i].pSpeed).ToString("f2"), drawFont, mySolidBrush, strRect, drawFormat);
+                                grap.DrawString(lanveVexCAlgorithm.calEd(cl[i].poissonRatio, cl[i].capacity, cl[i].pSpeed).ToString("f2"), drawFont, mySolidBrush, strRect, drawFormat);
                             }
                             if (_ctrl.m_localCfg.OutputWigetProperties.eShowRockSpeed2)
                             {
@@ -849,7 +849,7 @@ namespace ZenroRia.hstWave
             Rectangle r = new Rectangle();
             if (type == 0)//miseringSoil
             {
-                List<CMiseringSoilLayer> ml = ylHstCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
+                List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                 if (soilNo < 0 || soilNo > ml.Count - 1)
                     return r;
                 float drawDepth = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
@@ -863,7 +863,7 @@ namespace ZenroRia.hstWave
             }
             else
             {
-                List<CHstResultSoilLayer> cl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+                List<CHstResultSoilLayer> cl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                 if (soilNo < 0 || soilNo > cl.Count - 1)
                     return r;
                 float drawDepth = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
@@ -901,7 +901,7 @@ namespace ZenroRia.hstWave
                 
                 if (isPoint[0] == 0)
                 {
-                    List<CMiseringSoilLayer> ml = ylHstCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
+                    List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     // With no layers yet, one layer from 0 to the total depth is assumed first, so
                     // the first split creates two layers.
                     if (ml.Count == 0)
@@ -938,7 +938,7 @@ namespace ZenroRia.hstWave
                 }
                 else
                 {
-                    List<CHstResultSoilLayer> hl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+                    List<CHstResultSoilLayer> hl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                     if (hl.Count == 0)
                     {
                         CHstResultSoilLayer newSoilLayer = new CHstResultSoilLayer();
@@ -959,12 +959,12 @@ namespace ZenroRia.hstWave
                             newSoilLayer.thick = newSoilLayer.endDepth - newSoilLayer.startDepth;
                             // Both halves get their average P speed recalculated from their own
                             // depth range.
-                            newSoilLayer.pSpeed = ylHstCAlgorithm.calAverV(_ctrl, newSoilLayer.startDepth, newSoilLayer.endDepth);
+                            newSoilLayer.pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, newSoilLayer.startDepth, newSoilLayer.endDepth);
                             hl.Insert(i, newSoilLayer);
                             
                             hl[i + 1].startDepth = newSoilLayer.endDepth;
                             hl[i + 1].thick = hl[i + 1].endDepth - newSoilLayer.endDepth;
-                            hl[i + 1].pSpeed = ylHstCAlgorithm.calAverV(_ctrl, hl[i + 1].startDepth, hl[i + 1].endDepth);
+                            hl[i + 1].pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, hl[i + 1].startDepth, hl[i + 1].endDepth);
                             _ctrl.setHstResultSoilLayer(hl);
                         }
                     }
@@ -981,13 +981,13 @@ namespace ZenroRia.hstWave
                 if (isPoint[0] == 0)
                 {
                     // Modal editors for the whole layer list of the clicked panel.
-                    hstForm.YLHstFrmMiseringSoilEdit f = new hstForm.YLHstFrmMiseringSoilEdit(ref this._ctrl);
+                    hstForm.LanveVexFrmMiseringSoilEdit f = new hstForm.LanveVexFrmMiseringSoilEdit(ref this._ctrl);
                     f.ShowDialog();
                     
                 }
                 else
                 {
-                    hstForm.YLHstFrmHstResultSoilEdit f = new hstForm.YLHstFrmHstResultSoilEdit(ref this._ctrl);
+                    hstForm.LanveVexFrmHstResultSoilEdit f = new hstForm.LanveVexFrmHstResultSoilEdit(ref this._ctrl);
                     f.ShowDialog();
                 }
             }
@@ -1001,7 +1001,7 @@ namespace ZenroRia.hstWave
                 float yd = getDepth(_mouseY);
                 if (isPoint[0] == 0)
                 {
-                    List<CMiseringSoilLayer> ml = ylHstCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
+                    List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     if (ml.Count == 0)
                     {
                         CMiseringSoilLayer soilLayer = new CMiseringSoilLayer();
@@ -1036,7 +1036,7 @@ namespace ZenroRia.hstWave
                 }
                 else
                 {
-                    List<CHstResultSoilLayer> hl = ylHstCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
+                    List<CHstResultSoilLayer> hl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                     if (hl.Count == 0)
                     {
                         CHstResultSoilLayer newSoilLayer = new CHstResultSoilLayer();
@@ -1055,13 +1055,13 @@ namespace ZenroRia.hstWave
                                 hl[1].thick = hl[1].endDepth - hl[1].startDepth;
                                 // The layer that absorbs the deleted range gets its average P
                                 // speed recalculated.
-                                hl[1].pSpeed = ylHstCAlgorithm.calAverV(_ctrl, hl[1].startDepth, hl[1].endDepth);
+                                hl[1].pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, hl[1].startDepth, hl[1].endDepth);
                             }
                             else if (i != 0)
                             {//not first and >2
                                 hl[i - 1].endDepth = hl[i].endDepth;
                                 hl[i - 1].thick = hl[i - 1].endDepth - hl[i - 1].startDepth;
-                                hl[i - 1].pSpeed = ylHstCAlgorithm.calAverV(_ctrl, hl[i - 1].startDepth, hl[i - 1].endDepth);
+                                hl[i - 1].pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, hl[i - 1].startDepth, hl[i - 1].endDepth);
                                 this._selectSoil[1] = i - 1;
                             }
 
