@@ -684,7 +684,7 @@ namespace YLHstControl
 			}
 			// curFileName is kept without an extension. The info and data file suffixes are
 			// appended to it depending on the file type.
-			curFileName = Path.GetDirectoryName(filename) + "\\" + Path.GetFileNameWithoutExtension(filename);
+			curFileName = Path.Combine(Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename));
 
             // A fresh structure is created before parsing because every analyse method fills
             // _hstData in place.
@@ -1912,7 +1912,7 @@ namespace YLHstControl
         private bool saveFileInfo(XmlElement xmlInfo, XmlDocument doc)
         {
             ylHstDs.CPstFileInfo fileInfo = _hstData.config.fileInfo;
-            XmlElement temp = doc.CreateElement("curFileType");
+            XmlElement temp = doc.CreateElement("fileType");
             {
                 temp.InnerText = fileInfo.fileType;
                 temp.SetAttribute("note", "文件类型");
