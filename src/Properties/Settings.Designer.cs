@@ -29,5 +29,20 @@ namespace ZenroRia.Properties
                 this["DevName"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8765/version/")]
+        public string UpdateServiceUrl
+        {
+            get
+            {
+                return ((string)(this["UpdateServiceUrl"]));
+            }
+            set
+            {
+                this["UpdateServiceUrl"] = value;
+            }
+        }
     }
 }
