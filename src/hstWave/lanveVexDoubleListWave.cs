@@ -99,6 +99,7 @@ namespace ZenroRia.hstWave
             registerObserverEvent();
 
             //  拖动滚动条更新波形位置
+            this.MouseWheel -= doubleListWave_MouseWheel;
             this.MouseWheel += doubleListWave_MouseWheel;
         }
 

@@ -68,21 +68,21 @@ namespace ZenroRia.hstWave
                     float y = rect.Top + pos;
                     g.DrawLine(pen, rect.Right - 1 - len, y, rect.Right - 1, y);
                     if (label != null)
-                        g.DrawString(label, font, brush, new RectangleF(rect.Left, y - 7, rect.Width - _tickLen - 1, 14), format);
+                        g.DrawString(label, font, brush, new RectangleF(rect.Left, inside(y - 7, rect.Top, rect.Bottom - 14), rect.Width - _tickLen - 1, 14), format);
                 }
                 else if (direct == eScaleDirect.eScaleDirectDown)
                 {
                     float x = rect.Left + pos;
                     g.DrawLine(pen, x, rect.Top, x, rect.Top + len);
                     if (label != null)
-                        g.DrawString(label, font, brush, new RectangleF(x - 20, rect.Top + _tickLen, 40, 14), format);
+                        g.DrawString(label, font, brush, new RectangleF(inside(x - 20, rect.Left, rect.Right - 40), rect.Top + _tickLen, 40, 14), format);
                 }
                 else
                 {
                     float x = rect.Left + pos;
                     g.DrawLine(pen, x, rect.Bottom - 1 - len, x, rect.Bottom - 1);
                     if (label != null)
-                        g.DrawString(label, font, brush, new RectangleF(x - 20, rect.Bottom - 1 - _tickLen - 14, 40, 14), format);
+                        g.DrawString(label, font, brush, new RectangleF(inside(x - 20, rect.Left, rect.Right - 40), rect.Bottom - 1 - _tickLen - 14, 40, 14), format);
                 }
             }
 
@@ -155,7 +155,7 @@ namespace ZenroRia.hstWave
                 g.DrawLine(pen, rect.Left, y, rect.Left + len, y);
                 g.DrawLine(pen, rect.Right - len, y, rect.Right, y);
                 if (k % 5 == 0)
-                    g.DrawString(formatValue(depth, step), font, brush, new RectangleF(rect.Left, y - 8, rect.Width, 16), format);
+                    g.DrawString(formatValue(depth, step), font, brush, new RectangleF(rect.Left, inside(y - 8, rect.Top, rect.Bottom - 16), rect.Width, 16), format);
             }
         }
 
@@ -241,6 +241,14 @@ namespace ZenroRia.hstWave
                     return (float)(m * pow);
             }
             return (float)(10 * pow);
+        }
+
+        /// <summary>
+        /// Keeps a label box inside the ruler, so the labels at both ends are not cut off.
+        /// </summary>
+        private static float inside(float pos, float min, float max)
+        {
+            return Math.Max(min, Math.Min(max, pos));
         }
 
         private static string formatValue(float val, float step)

@@ -34,6 +34,7 @@ namespace ZenroRia.hstWave
             if (this._ctrl == null || (!this._ctrl.m_hasData)) return;
             registerObserverEvent();
             //enable mouse wheel
+            this.MouseWheel -= new MouseEventHandler(ylHstOutputView_MouseWheel);
             this.MouseWheel += new MouseEventHandler(ylHstOutputView_MouseWheel);
         }
         #endregion
@@ -836,12 +837,12 @@ namespace ZenroRia.hstWave
         float getDepth(float Y)
         {            
             int topdepthIndex = 0;
-            // Pixels per metre of the body. Example: a height of 700 with margin 20 and rows of 40
-            // leaves 540 px; over 30 m that is 18 px/m.
-            float drawDepth = (this.Height - 2 * _topMargin - 3 * _rowHeight) / this._showDepth;
+            // Pixels per metre of the body, with the margin Paint uses. Example: a height of 700
+            // with margin 10 and rows of 40 leaves 560 px; over 28 m that is 20 px/m.
+            float drawDepth = (this.Height - 2 * _leftMargin - 3 * _rowHeight) / this._showDepth;
             float rankDepth = this._moveDepth;
             // The result never exceeds destStartDepth of section 0.
-            return Math.Min(((this._mouseY - _topMargin - 3 * _rowHeight) / drawDepth) + rankDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
+            return Math.Min(((this._mouseY - _leftMargin - 3 * _rowHeight) / drawDepth) + rankDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
         }
 
         Rectangle getCurSoilRect(int type, int soilNo)
