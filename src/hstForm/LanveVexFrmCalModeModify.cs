@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using YLHstControl;
+using ylHstDs = YLHstControl.ylHstDs;
 
 namespace ZenroRia.hstForm
 {
@@ -270,6 +271,7 @@ namespace ZenroRia.hstForm
             // Shear speed and Poisson ratio are tied together through pSpeed. Entering one
             // recomputes the other.
             soils[this._curSoilIndex].poissonRatio = YLHstControl.lanveVexCAlgorithm.calPoissonRatio(soils[this._curSoilIndex].sSpeed, soils[this._curSoilIndex].pSpeed);
+            this.txtPoissonRatio.Text = soils[this._curSoilIndex].poissonRatio.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 
@@ -316,6 +318,7 @@ namespace ZenroRia.hstForm
             soils[this._curSoilIndex].poissonRatio = sx;
             // This is the inverse of the calPoissonRatio step in txtSSpeed_Validating.
             soils[this._curSoilIndex].sSpeed = YLHstControl.lanveVexCAlgorithm.calSSpeed(soils[this._curSoilIndex].poissonRatio, soils[this._curSoilIndex].pSpeed);
+            this.txtSSpeed.Text = soils[this._curSoilIndex].sSpeed.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 

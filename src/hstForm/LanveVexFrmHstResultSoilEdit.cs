@@ -32,6 +32,7 @@ namespace ZenroRia.hstForm
                 soil.startDepth = 0;
                 soil.endDepth = _ctrl.m_hstData.sectData[0].points[0].destDepth;
                 soil.thick = soil.endDepth - soil.startDepth;
+                soil.pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, soil.startDepth, soil.endDepth);
                 soils.Add(soil);
             }
             loadSoils();
@@ -242,6 +243,7 @@ namespace ZenroRia.hstForm
                 // The shear speed and the Poisson ratio are linked through pSpeed, so setting one
                 // recomputes the other.
                 soils[curSoilIdx].poissonRatio=lanveVexCAlgorithm.calPoissonRatio(soils[curSoilIdx].sSpeed,soils[curSoilIdx].pSpeed);
+                txtPoissonRatio.Text = soils[curSoilIdx].poissonRatio.ToString("f2");
             }
         }
 
@@ -258,6 +260,7 @@ namespace ZenroRia.hstForm
             {
                 soils[curSoilIdx].poissonRatio = v;
                 soils[curSoilIdx].sSpeed=lanveVexCAlgorithm.calSSpeed(soils[curSoilIdx].poissonRatio,soils[curSoilIdx].pSpeed);
+                txtSSpeed.Text = soils[curSoilIdx].sSpeed.ToString("f2");
             }
         }
 
