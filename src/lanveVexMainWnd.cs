@@ -67,6 +67,8 @@ namespace ZenroRia
             reLayout();  //排下版
             // Called directly with null arguments; the handler ignores them and reads only _ctrl.
             updateToolBarState(null,null);           //更新工具栏的状态
+            updateToolBarChangeListWaveView(null, null);
+            updateToolBarChangeWaveOrOutput(null, null);
             SubWigetInit();              //子部件初始化
 
 
@@ -75,6 +77,7 @@ namespace ZenroRia
             if (m_ctrl.m_hasData)//数据调入了
             {
                 InvalidateAll();    //界面上的各小部件 刷新
+                loadRecentFileList();
                 openFileList.Insert(0, dataFileName);
                 updateRecentFileList();
                 loadRecentFileList();
@@ -142,7 +145,7 @@ namespace ZenroRia
                 MessageBox.Show(Properties.Resources.String55, Properties.Resources.String56
                     , MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            openFileList.Insert(0, saveFileDialog1.FileName);
+            openFileList.Insert(0, _ctrl.m_curFileName);
             updateRecentFileList();
             loadRecentFileList();
         }
@@ -828,6 +831,7 @@ namespace ZenroRia
             _ctrl.reLayoutMainWndEvent += new ylHstCCtrl.reLayoutMainWndEventHandler(updateToolBarChangeWaveOrOutput);
             _ctrl.fileOpendStateEvent += new ylHstCCtrl.fileOpendStateEventHandler(updateToolBarState);
             _ctrl.updateLocalCfgEvent += new ylHstCCtrl.updateLocalCfgEventHandler(updateLocalCfg);
+            _ctrl.updatePointWidgetEvent += new ylHstCCtrl.updatePointWidgetEventHandler(lanveVexMainWnd_Resize);
         }
         /// <summary>
         /// 控制层面发出的配置文件修改事件，主界面响应，显示到UI界面上
@@ -1317,7 +1321,7 @@ namespace ZenroRia
 
         private void modifyTestStand()
         {
-            CPstJobParam tmpJobParam = _ctrl.m_JobSetting;
+            CPstJobParam tmpJobParam = _ctrl.m_JobSetting.Clone<CPstJobParam>();
             tmpJobParam.standard = cbStand.SelectedIndex;
             _ctrl.setHstJobParam(tmpJobParam);
         }
@@ -1920,6 +1924,7 @@ namespace ZenroRia
             OutputView.Refresh();
             pointWave.Refresh();
             ResultWave.Refresh();
+            reLayout();
             Show();
         }
 
@@ -1942,6 +1947,7 @@ namespace ZenroRia
             OutputView.Refresh();
             pointWave.Refresh();
             ResultWave.Refresh();
+            reLayout();
             Show();
         }
 
@@ -3028,6 +3034,7 @@ namespace ZenroRia
             this.cbStand.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbStand.FormattingEnabled = true;
             this.cbStand.Name = "cbStand";
+            this.cbStand.SelectedIndexChanged += new System.EventHandler(this.tbTestStand_Leave);
             // 
             // cbScale
             // 
