@@ -755,7 +755,12 @@ namespace YLHstControl
         /// <returns>if 文件保存成功返回TURE</returns>
         public bool saveFile(string fileName = "")
         {
-            return _data.saveData(fileName);
+            bool e = _data.saveData(fileName);
+            if (e && fileName.Length > 0)
+            {
+                _curFileName = fileName;
+            }
+            return e;
         }
 
 

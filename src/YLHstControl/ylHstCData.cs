@@ -979,6 +979,9 @@ namespace YLHstControl
                     case "integrity":
                         int.TryParse(n.InnerText.Trim(), out result.integrity);
                         break;
+                    case "orificeHeight":
+                        float.TryParse(n.InnerText.Trim(), out result.orificeHeight);
+                        break;
                 }
 
             }
@@ -2087,6 +2090,10 @@ namespace YLHstControl
 
             temp = doc.CreateElement("pileShape");
             temp.InnerText = pileInfo.pileShape.ToString();
+            xmlInfo.AppendChild(temp);
+
+            temp = doc.CreateElement("orificeHeight");
+            temp.InnerText = pileInfo.orificeHeight.ToString();
             xmlInfo.AppendChild(temp);
 
             // Building and elevation data are written only for review files.

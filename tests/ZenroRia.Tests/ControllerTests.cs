@@ -54,15 +54,18 @@ namespace ZenroRia.Tests
             ctrl.setFirstTime(0, 1, 20);
             CPstJobParam job = ctrl.m_JobSetting.Clone<CPstJobParam>();
             job.jobInfo.prjName = "Saved";
+            job.pileInfo.orificeHeight = 1.5f;
             ctrl.setHstJobParam(job);
             string hss = Path.ChangeExtension(file, ".HSS");
 
             Assert.True(ctrl.saveFile(hss));
 
+            Assert.Equal(hss, ctrl.m_curFileName);
             Assert.True(File.Exists(Path.ChangeExtension(file, ".HSR")));
             Assert.StartsWith("c3QeWxw", File.ReadAllText(hss));
             ylHstCCtrl reopened = new ylHstCCtrl(hss);
             Assert.Equal("Saved", reopened.m_JobSetting.jobInfo.prjName);
+            Assert.Equal(1.5f, reopened.m_JobSetting.pileInfo.orificeHeight);
             Assert.Equal("HST", reopened.m_config.fileInfo.fileType);
             Assert.Equal(20, reopened.m_sectData[0].points[1].TimeIndex);
             Assert.Equal(Wave(ctrl, 1, 5), Wave(reopened, 1, 5));
