@@ -110,7 +110,36 @@ namespace ZenroRia.Tests
             Assert.True(redrawn() > 0);
         }
 
-        internal static void Init(ylHstCCtrl ctrl, params Control[] controls)
+        [Fact]
+        public void OutputViewDrawsTheSheetAndItsMenuSplitsAndJoinsTheResultLayers()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            ylHstOutputView view = new ylHstOutputView { Size = new Size(800, 600) };
+            lanveVexResultWave result = new lanveVexResultWave { Size = new Size(250, 440) };
+            Init(ctrl, view, result);
+
+            // 16 columns of 48.75 px from x = 10; the curves take columns 5..9 of the sheet, the
+            // body runs from y = 130 to 590 for 0..2 m (230 px/m).
+            Bitmap bmp = Draw(view);
+            Rectangle curves = new Rectangle(255, 131, 240, 458);
+            Assert.True(Heights(bmp, Color.Red, curves) > 50);
+            Assert.True(Heights(bmp, Color.Green, curves) > 50);
+
+            // The layer is split at the depth drawn under the pointer (y = 475 is 1.50 m).
+            Func<int> redrawn = Watch(result);
+            Move(view, 600, 475);
+            ((ToolStripMenuItem)Field(view, "tsmAddSoilLayer")).PerformClick();
+            Assert.Equal(2, ctrl.m_hstData.hstResultSoilLayer.Count);
+            Assert.Equal(1.5f, ctrl.m_hstData.hstResultSoilLayer[0].endDepth, 2);
+
+            Move(view, 600, 360);
+            ((ToolStripMenuItem)Field(view, "tsmDelSoilLayer")).PerformClick();
+            Assert.Single(ctrl.m_hstData.hstResultSoilLayer);
+            Assert.Equal(2f, ctrl.m_hstData.hstResultSoilLayer[0].endDepth);
+            Assert.True(redrawn() >= 2);
+        }
+
+        static void Init(ylHstCCtrl ctrl, params Control[] controls)
         {
             object o = ctrl;
             foreach (Control c in controls)
@@ -120,7 +149,7 @@ namespace ZenroRia.Tests
             }
         }
 
-        internal static Bitmap Draw(Control c)
+        static Bitmap Draw(Control c)
         {
             Bitmap bmp = new Bitmap(c.Width, c.Height);
             c.DrawToBitmap(bmp, new Rectangle(0, 0, c.Width, c.Height));
@@ -128,7 +157,7 @@ namespace ZenroRia.Tests
         }
 
         /// <summary>How many pixel rows of the area hold the colour: a trace covers many, a flat line one.</summary>
-        internal static int Heights(Bitmap bmp, Color color, Rectangle area)
+        static int Heights(Bitmap bmp, Color color, Rectangle area)
         {
             HashSet<int> rows = new HashSet<int>();
             for (int y = area.Top; y < area.Bottom; y++)
@@ -139,24 +168,24 @@ namespace ZenroRia.Tests
         }
 
         /// <summary>Counts the control's invalidations from here on (it has a handle, so Invalidate raises them).</summary>
-        internal static Func<int> Watch(Control c)
+        static Func<int> Watch(Control c)
         {
             int n = 0;
             c.Invalidated += (s, e) => n++;
             return () => n;
         }
 
-        internal static void Click(Control c, int x, int y)
+        static void Click(Control c, int x, int y)
         {
             Invoke(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
-        internal static void Move(Control c, int x, int y)
+        static void Move(Control c, int x, int y)
         {
             Invoke(c, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
         }
 
-        internal static void Invoke(object o, string method, params object[] args)
+        static void Invoke(object o, string method, params object[] args)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -170,7 +199,7 @@ namespace ZenroRia.Tests
             throw new MissingMethodException(method);
         }
 
-        internal static object Field(object o, string name)
+        static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
