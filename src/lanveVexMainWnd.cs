@@ -135,8 +135,7 @@ namespace ZenroRia
 
             if (_ctrl.saveFile(_ctrl.m_curFileName))
             {
-                string[] fnames = _ctrl.m_curFileName.Split('\\');
-                this.Text = "FENROZO 测孔分析软件 - " + fnames[fnames.Length - 1];
+                this.Text = mainWndText + "   " + Path.GetFileName(_ctrl.m_curFileName);
                 MessageBox.Show(Properties.Resources.String52, Properties.Resources.String53
                     , MessageBoxButtons.OK, MessageBoxIcon.None);
             }
@@ -176,8 +175,7 @@ namespace ZenroRia
                 string fileSuffix = Path.GetExtension(saveFileDlg.FileName);
                 if (_ctrl.saveFile(saveFileDlg.FileName))
                 {
-                    string[] fnames = saveFileDlg.FileName.Split('\\');
-                    this.Text = "FENROZO 测桩分析软件 - " + fnames[fnames.Length - 1];
+                    this.Text = mainWndText + "   " + Path.GetFileName(saveFileDlg.FileName);
                     // The message depends on the suffix of the chosen file, not of the file that
                     // was open.
                     if ((fileSuffix == PSTConstant.HSTFileSuffix) || (fileSuffix == PSTConstant.PSTFileSuffix))

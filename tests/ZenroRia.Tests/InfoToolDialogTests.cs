@@ -97,22 +97,9 @@ namespace ZenroRia.Tests
             Form f = new LanveVexFrmPileInfo(ref ctrl);
             Set(f, "txtPileNO", "Q9");
             Set(f, "txtPileD", "1,2,x");
-            Timer closer = new Timer { Interval = 200 };
-            int closed = 0;
             // The refusal message is modal; it is closed from its own message loop.
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => o != f).ToList())
-                {
-                    open.Close();
-                    closed++;
-                }
-            };
-            closer.Start();
-            Ok(f);
-            closer.Dispose();
+            Assert.Equal(1, UiKit.AnsweringModal(() => Ok(f)));
 
-            Assert.Equal(1, closed);
             Assert.Equal(pileNO, ctrl.m_JobSetting.pileInfo.pileNO);
             Assert.Equal(0, ctrl.m_UndoOpCnt);
         }

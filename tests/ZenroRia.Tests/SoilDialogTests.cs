@@ -9,6 +9,8 @@ using YLHstControl.ylHstDs;
 using ZenroRia.hstForm;
 using OutputProps = YLHstControl.ylHstCConfig.COutputWigetProperties;
 
+using static ZenroRia.Tests.UiKit;
+
 namespace ZenroRia.Tests
 {
     /// <summary>
@@ -50,7 +52,7 @@ namespace ZenroRia.Tests
             Click(f, "btnAddSoil_Click");
             Select(f, 0);
 
-            int boxes = AnsweringErrorBoxes(() =>
+            int boxes = AnsweringModal(() =>
             {
                 Type(f, "txtEndDepth", "2.5");
                 Type(f, "txtEndDepth", "0");
@@ -126,62 +128,17 @@ namespace ZenroRia.Tests
             return ((List<CHstResultSoilLayer>)Field(f, "soils"))[0];
         }
 
-        /// <summary>Runs act, pressing OK on each error box it shows; gives how many were shown.</summary>
-        static int AnsweringErrorBoxes(Action act)
-        {
-            int shown = 0;
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms)
-                {
-                    if (box.Modal)
-                    {
-                        shown++;
-                        box.Close();
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return shown;
-        }
-
-        static void Click(Form f, string handler)
-        {
-            Handler(f, handler).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Types into a box and leaves it, which runs its Validating handler.</summary>
         static void Type(Form f, string box, string text)
         {
             TextBox t = (TextBox)Field(f, box);
             t.Text = text;
-            Handler(f, box + "_Validating").Invoke(f, new object[] { t, new CancelEventArgs() });
+            Call(f, box + "_Validating", t, new CancelEventArgs());
         }
 
         static void Select(Form f, int layer)
         {
             ((ListBox)Field(f, "lbSoilList")).SelectedIndex = layer;
-        }
-
-        static object Field(Form f, string name)
-        {
-            return f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
-
-        static MethodInfo Handler(Form f, string name)
-        {
-            return f.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace ZenroRia.Tests
             // 400 px for 0..2.25 m: y = 267 is 1.50 m, y = 222 is 1.25 m.
             Func<int> redrawn = Watch(info);
             Move(result, 100, 267);
-            Assert.Equal(1.5f, ((ylHstCCtrl.updateCrossInfoEventArgs)Field(info, "info")).depth);
+            Assert.Equal(1.5f, ((ylHstCCtrl.updateCrossInfoEventArgs)UiKit.Field(info, "info")).depth);
             Click(result, 100, 222);
             Assert.Equal(new[] { 1.25f }, ctrl.m_SelectDepths);
             Assert.True(redrawn() >= 2);
@@ -93,7 +93,7 @@ namespace ZenroRia.Tests
             lanveVexResultWave result = new lanveVexResultWave { Size = new Size(250, 440) };
             Init(ctrl, table, result);
             table.repaint();
-            DataGridView grid = (DataGridView)Field(table, "tbDataTable");
+            DataGridView grid = (DataGridView)UiKit.Field(table, "tbDataTable");
 
             Assert.Equal(9, grid.RowCount);
             Assert.Equal("2.00", grid[1, 8].Value);
@@ -103,7 +103,7 @@ namespace ZenroRia.Tests
             Func<int> redrawn = Watch(result);
             grid.CurrentCell = grid[3, 8];
             grid[3, 8].Value = "5";
-            Invoke(table, "tbDataTable_CellEndEdit", grid, new DataGridViewCellEventArgs(3, 8));
+            UiKit.Call(table, "tbDataTable_CellEndEdit", grid, new DataGridViewCellEventArgs(3, 8));
             Application.DoEvents();
             Assert.Equal(10, ctrl.m_sectData[0].points[0].TimeIndex);
             Assert.Equal("5.000", grid[3, 8].Value);
@@ -128,12 +128,12 @@ namespace ZenroRia.Tests
             // The layer is split at the depth drawn under the pointer (y = 475 is 1.50 m).
             Func<int> redrawn = Watch(result);
             Move(view, 600, 475);
-            ((ToolStripMenuItem)Field(view, "tsmAddSoilLayer")).PerformClick();
+            ((ToolStripMenuItem)UiKit.Field(view, "tsmAddSoilLayer")).PerformClick();
             Assert.Equal(2, ctrl.m_hstData.hstResultSoilLayer.Count);
             Assert.Equal(1.5f, ctrl.m_hstData.hstResultSoilLayer[0].endDepth, 2);
 
             Move(view, 600, 360);
-            ((ToolStripMenuItem)Field(view, "tsmDelSoilLayer")).PerformClick();
+            ((ToolStripMenuItem)UiKit.Field(view, "tsmDelSoilLayer")).PerformClick();
             Assert.Single(ctrl.m_hstData.hstResultSoilLayer);
             Assert.Equal(2f, ctrl.m_hstData.hstResultSoilLayer[0].endDepth);
             Assert.True(redrawn() >= 2);
@@ -177,31 +177,12 @@ namespace ZenroRia.Tests
 
         static void Click(Control c, int x, int y)
         {
-            Invoke(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            UiKit.Call(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         static void Move(Control c, int x, int y)
         {
-            Invoke(c, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
-        }
-
-        static void Invoke(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    m.Invoke(o, args);
-                    return;
-                }
-            }
-            throw new MissingMethodException(method);
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            UiKit.Call(c, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
         }
     }
 }
