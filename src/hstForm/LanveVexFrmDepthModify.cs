@@ -24,7 +24,7 @@ namespace ZenroRia.hstForm
         private void btnOK_Click(object sender, EventArgs e)
         {
             ylHstCOperate.CDepthAmend depthAmend = new ylHstCOperate.CDepthAmend();
-            if (!readFloat(this.txtGapAmend, out depthAmend.gapAmend) || !readFloat(this.txtDepthAmendVal, out depthAmend.depthAmendVal))
+            if (!LanveVexFrmInput.readFloat(this.txtGapAmend, out depthAmend.gapAmend) || !LanveVexFrmInput.readFloat(this.txtDepthAmendVal, out depthAmend.depthAmendVal))
             {
                 return;
             }
@@ -38,18 +38,6 @@ namespace ZenroRia.hstForm
             }
             _ctrl.setHstDepthAmend(depthAmend);
             this.DialogResult = DialogResult.OK;
-        }
-
-        private bool readFloat(TextBox box, out float val)
-        {
-            if (float.TryParse(box.Text, out val))
-            {
-                return true;
-            }
-            MessageBox.Show(Resources.String91, Resources.String56, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            box.Focus();
-            box.SelectAll();
-            return false;
         }
     }
 }

@@ -25,25 +25,13 @@ namespace ZenroRia.hstForm
         private void btnOK_Click(object sender, EventArgs e)
         {
             ylHstCOperate.CDigitalFilter filter = new ylHstCOperate.CDigitalFilter();
-            if (!readFloat(this.txtHighPass, out filter.highPass) || !readFloat(this.txtLowPass, out filter.lowPass))
+            if (!LanveVexFrmInput.readFloat(this.txtHighPass, out filter.highPass) || !LanveVexFrmInput.readFloat(this.txtLowPass, out filter.lowPass))
             {
                 return;
             }
             filter.enable = this.cbFilterEnable.Checked;
             _ctrl.setDigitalFilter(filter);
             this.DialogResult = DialogResult.OK;
-        }
-
-        private bool readFloat(TextBox box, out float val)
-        {
-            if (float.TryParse(box.Text, out val))
-            {
-                return true;
-            }
-            MessageBox.Show(Resources.String91, Resources.String56, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            box.Focus();
-            box.SelectAll();
-            return false;
         }
     }
 }

@@ -39,28 +39,28 @@ namespace ZenroRia.hstForm
             // is stored.
             if (this.txtPileNO.Text.Length == 0 || this.txtPileNO.Text.Length > 40)
             {
-                refuse(this.txtPileNO, "孔号不得为空且长度不得大于40个字符");
+                LanveVexFrmInput.refuse(this.txtPileNO, "孔号不得为空且长度不得大于40个字符");
                 return;
             }
             pileInfo.pileNO = this.txtPileNO.Text;
             if (!float.TryParse(this.txtPileLen.Text, out pileInfo.pileLen)
                 || pileInfo.pileLen < 0 || pileInfo.pileLen > 999)
             {
-                refuse(this.txtPileLen, Resources.String93);
+                LanveVexFrmInput.refuse(this.txtPileLen, Resources.String93);
                 return;
             }
             if (!float.TryParse(this.txtOrificeHeight.Text, out pileInfo.orificeHeight)
                 || pileInfo.orificeHeight < 0 || pileInfo.orificeHeight > 99999)
             {
-                refuse(this.txtOrificeHeight, Resources.String92);
+                LanveVexFrmInput.refuse(this.txtOrificeHeight, Resources.String92);
                 return;
             }
-            if (!readFloat(this.txtPileD, out pileInfo.pileD)
+            if (!LanveVexFrmInput.readFloat(this.txtPileD, out pileInfo.pileD)
                 || !readInt(this.txtPileShape, out pileInfo.pileShape)
-                || !readFloat(this.txtTopElevation, out pileInfo.topElevation)
-                || !readFloat(this.txtBottomElevation, out pileInfo.bottomElevation)
-                || !readFloat(this.txtHoleXpos, out pileInfo.holeXpos)
-                || !readFloat(this.txtHoleYpos, out pileInfo.holeYpos))
+                || !LanveVexFrmInput.readFloat(this.txtTopElevation, out pileInfo.topElevation)
+                || !LanveVexFrmInput.readFloat(this.txtBottomElevation, out pileInfo.bottomElevation)
+                || !LanveVexFrmInput.readFloat(this.txtHoleXpos, out pileInfo.holeXpos)
+                || !LanveVexFrmInput.readFloat(this.txtHoleYpos, out pileInfo.holeYpos))
             {
                 return;
             }
@@ -69,31 +69,14 @@ namespace ZenroRia.hstForm
             this.DialogResult = DialogResult.OK;
         }
 
-        private bool readFloat(TextBox box, out float val)
-        {
-            if (float.TryParse(box.Text, out val))
-            {
-                return true;
-            }
-            refuse(box, Resources.String91);
-            return false;
-        }
-
         private bool readInt(TextBox box, out int val)
         {
             if (int.TryParse(box.Text, out val))
             {
                 return true;
             }
-            refuse(box, Resources.String91);
+            LanveVexFrmInput.refuse(box, Resources.String91);
             return false;
-        }
-
-        private void refuse(TextBox box, string msg)
-        {
-            MessageBox.Show(msg, Resources.String56, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            box.Focus();
-            box.SelectAll();
         }
     }
 }

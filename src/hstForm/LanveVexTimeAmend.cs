@@ -25,24 +25,12 @@ namespace ZenroRia.hstForm
         private void btnOK_Click(object sender, EventArgs e)
         {
             float timeAmend0, timeAmend1;
-            if (!readFloat(this.txtTimeAmend0, out timeAmend0) || !readFloat(this.txtTimeAmend1, out timeAmend1))
+            if (!LanveVexFrmInput.readFloat(this.txtTimeAmend0, out timeAmend0) || !LanveVexFrmInput.readFloat(this.txtTimeAmend1, out timeAmend1))
             {
                 return;
             }
             _ctrl.setTimeAmend(timeAmend0, timeAmend1);
             this.DialogResult = DialogResult.OK;
-        }
-
-        private bool readFloat(TextBox box, out float val)
-        {
-            if (float.TryParse(box.Text, out val))
-            {
-                return true;
-            }
-            MessageBox.Show(Resources.String91, Resources.String56, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            box.Focus();
-            box.SelectAll();
-            return false;
         }
     }
 }

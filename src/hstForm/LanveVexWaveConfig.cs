@@ -43,19 +43,14 @@ namespace ZenroRia.hstForm
         private bool applyConfig()
         {
             float listValAmp, listSpacing, ch12ValAmp, ch13ValAmp, judgeVal, vStart, vEnd;
-            if (!readFloat(this.txtListValAmp, out listValAmp)
-                || !readFloat(this.txtListSpacing, out listSpacing)
-                || !readFloat(this.txtCH12ValAmp, out ch12ValAmp)
-                || !readFloat(this.txtCH13ValAmp, out ch13ValAmp)
-                || !readFloat(this.txtJudgeLiminalVal, out judgeVal)
-                || !readFloat(this.txtVStart, out vStart)
-                || !readFloat(this.txtVEnd, out vEnd))
+            if (!LanveVexFrmInput.readFloat(this.txtListValAmp, out listValAmp)
+                || !LanveVexFrmInput.readFloat(this.txtListSpacing, out listSpacing)
+                || !LanveVexFrmInput.readFloat(this.txtCH12ValAmp, out ch12ValAmp)
+                || !LanveVexFrmInput.readFloat(this.txtCH13ValAmp, out ch13ValAmp)
+                || !LanveVexFrmInput.readFloat(this.txtJudgeLiminalVal, out judgeVal)
+                || !LanveVexFrmInput.readFloat(this.txtVStart, out vStart)
+                || !LanveVexFrmInput.readFloat(this.txtVEnd, out vEnd))
             {
-                return false;
-            }
-            if (vEnd <= vStart)
-            {
-                refuse(this.txtVEnd, "速度坐标终点应大于起点！");
                 return false;
             }
             _ctrl.adjListWaveValAmp(0, listValAmp);
@@ -91,23 +86,6 @@ namespace ZenroRia.hstForm
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private bool readFloat(TextBox box, out float val)
-        {
-            if (float.TryParse(box.Text, out val))
-            {
-                return true;
-            }
-            refuse(box, Resources.String91);
-            return false;
-        }
-
-        private void refuse(TextBox box, string msg)
-        {
-            MessageBox.Show(msg, Resources.String56, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            box.Focus();
-            box.SelectAll();
         }
     }
 }
