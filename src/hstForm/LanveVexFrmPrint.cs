@@ -53,6 +53,14 @@ namespace ZenroRia.hstForm
         {
             if (!evteVanHstReport.ReadReportLayout(out layoutArgs, fileName))
             {
+                // No saved layout yet (first start): choose what validateLayoutInput requires and
+                // every report kind, so the menu's print, preview and exports work unsaved.
+                cbFieldSize.Text = "12";
+                cbTitleSize.Text = "20";
+                cbTableHeaderStyle.SelectedIndex = 0;
+                chkCH12WaveList.Checked = chkCH13WaveList.Checked = true;
+                chkExportVHistogram.Checked = chkExportWaveList.Checked = true;
+                chkExportSummaryTable.Checked = chkExportSrcTable.Checked = true;
                 return;
             }
             //更新界面
@@ -456,7 +464,14 @@ namespace ZenroRia.hstForm
                 // On success, Explorer opens on the output folder.
                 ProcessStartInfo info = new ProcessStartInfo("Explorer.exe");
                 info.Arguments = Path.GetDirectoryName(fileName);
-                Process.Start(info);
+                try
+                {
+                    Process.Start(info);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // No Explorer (Mono): the pictures are written, only the folder is not opened.
+                }
                 MessageBox.Show(Res.String65, Res.String66, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return ok;

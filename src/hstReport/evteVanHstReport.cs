@@ -121,10 +121,12 @@ namespace ZenroRia.hstReport
             this.pageSetDlg = new System.Windows.Forms.PageSetupDialog();
             this.pageSetting = new System.Drawing.Printing.PageSettings();
 
-            printDoc.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("PaperA4", LayoutArgs.PaperWidth, LayoutArgs.PaperHeight); //页面大小
+            System.Drawing.Printing.PaperSize paperA4 = new System.Drawing.Printing.PaperSize("PaperA4", LayoutArgs.PaperWidth, LayoutArgs.PaperHeight); //页面大小
             // Forces the A4 paper kind even though the size is custom, so printer drivers pick the
-            // A4 tray.
-            printDoc.DefaultPageSettings.PaperSize.RawKind = (int)System.Drawing.Printing.PaperKind.A4;
+            // A4 tray. It is set before the size is handed over: reading PaperSize back throws
+            // where no printer is installed, and the exports need no printer.
+            paperA4.RawKind = (int)System.Drawing.Printing.PaperKind.A4;
+            printDoc.DefaultPageSettings.PaperSize = paperA4;
             this.printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument_PrintPage);
             this.printPrevDlg.Document = this.printDoc;
             // A double click cycles the preview zoom, and the mouse wheel moves between preview
@@ -911,7 +913,7 @@ namespace ZenroRia.hstReport
                     }
                 case ZenroRia.report.evteVanReportDs.drawType.ExportWord:
                     {
-                        // Word export scales the height by adjust to match the metafile size made
+                        // Word export scales the height by adjust to match the picture size made
                         // in drawVHistogram.
                         report_Height -= layout.RowHeight * layout.ReportRows * zoomRatio;
                         report_Height = (int)(report_Height * adjust);
@@ -2204,9 +2206,18 @@ namespace ZenroRia.hstReport
                 bRet = false;
                 System.Windows.Forms.MessageBox.Show("导出Excel出错！错误原因：" + e.Message, "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
-            // Opens the file with the shell default handler only on success.
+            // Opens the file with the shell default handler only on success. Where the file type
+            // has no handler (Mono without a desktop) the file stays unopened; it is written.
             if (bRet == true)
-                System.Diagnostics.Process.Start(filename);
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(filename);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+            }
             return bRet;
         }
         /// <summary>
@@ -2355,9 +2366,10 @@ namespace ZenroRia.hstReport
                         break;
                 }
 
-                using (System.Drawing.Imaging.Metafile metaFile = new System.Drawing.Imaging.Metafile(fileName + headerTextSuffix + "-" + System.Convert.ToString(pg + 1) + ".emf", graph1.GetHdc()))
+                // The page is drawn on the bitmap and saved as PNG under the .emf name: Mono's
+                // libgdiplus records no metafile, so a Metafile here stays empty.
                 {
-                    Graphics graph2 = Graphics.FromImage(metaFile);
+                    Graphics graph2 = graph1;
 
                     graph2.Clear(Color.White);
 
@@ -2400,7 +2412,7 @@ namespace ZenroRia.hstReport
 
                     graph2.Dispose();
 
-                    metaFile.Dispose();
+                    img.Save(fileName + headerTextSuffix + "-" + System.Convert.ToString(pg + 1) + ".emf", System.Drawing.Imaging.ImageFormat.Png);
                     img.Dispose();
                 }
 
@@ -2428,7 +2440,7 @@ namespace ZenroRia.hstReport
         }
 
         /// <summary>
-        /// Builds a Word document with one section per page: a title, a header table and a metafile
+        /// Builds a Word document with one section per page: a title, a header table and a
         /// picture of the content. It opens the file on success, and the progress form always
         /// closes.
         /// </summary>
@@ -2510,8 +2522,18 @@ namespace ZenroRia.hstReport
                 prg.Close();
             }
 
+            // Where the file type has no shell handler (Mono without a desktop) the saved file
+            // stays unopened.
             if (bRet == true)
-                System.Diagnostics.Process.Start(filename);
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(filename);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+            }
             return bRet;
         }
 
@@ -2797,7 +2819,7 @@ namespace ZenroRia.hstReport
             Novacode.Table newTable;
             this.WordMode1EditTableHead(document, out newTable);//报表表格头部
             //绘制图形并且插入图像 在Table最后一行最后一列
-            string newPicName = System.IO.Directory.GetCurrentDirectory() + @"\tmp.emf";    //在当前目录生成一个临时文件tmp.emf
+            string newPicName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "tmp.emf");    //在当前目录生成一个临时文件tmp.emf
             drawVHistogram(newPicName);
 
             //调取图像大小及插入文件大小
@@ -2835,10 +2857,9 @@ namespace ZenroRia.hstReport
             report_Height = (int)(report_Height * adjust);
 
             Bitmap bmp = new Bitmap(report_Width, report_Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphFrom = Graphics.FromImage(bmp);
-            // The metafile takes its reference resolution from the bitmap's DC.
-            System.Drawing.Imaging.Metafile metaFile = new System.Drawing.Imaging.Metafile(fileName, graphFrom.GetHdc());
-            Graphics grap = Graphics.FromImage(metaFile);
+            // Drawn on the bitmap and saved as PNG: Mono's libgdiplus records no metafile, so an
+            // EMF written here stays empty. AddImage takes the picture type from the bytes.
+            Graphics grap = Graphics.FromImage(bmp);
             grap.Clear(Color.White);
 
             grap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -2849,8 +2870,8 @@ namespace ZenroRia.hstReport
             _printVHistogram(ref grap, ZenroRia.report.evteVanReportDs.drawType.ExportWord);
             grap.Save();
             grap.Dispose();
-            // The metafile must be released before AddImage reads the file.
-            metaFile.Dispose();
+            // The picture must be saved before AddImage reads the file.
+            bmp.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
             bmp.Dispose();
         }
         /// <summary>
@@ -2863,7 +2884,7 @@ namespace ZenroRia.hstReport
             Novacode.Table newTable;
             this.WordMode1EditTableHead(document, out newTable);//报表表格头部
             //绘制图形并且插入图像 在Table最后一行最后一列
-            string newPicName = System.IO.Directory.GetCurrentDirectory() + @"\tmp.emf";    //在当前目录生成一个临时文件tmp.emf
+            string newPicName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "tmp.emf");    //在当前目录生成一个临时文件tmp.emf
             drawWaveList(newPicName);
 
             //调取图像大小及插入文件大小
@@ -2899,9 +2920,7 @@ namespace ZenroRia.hstReport
             report_Height = (int)(report_Height * adjust);
 
             Bitmap bmp = new Bitmap(report_Width, report_Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphFrom = Graphics.FromImage(bmp);
-            System.Drawing.Imaging.Metafile metaFile = new System.Drawing.Imaging.Metafile(fileName, graphFrom.GetHdc());
-            Graphics grap = Graphics.FromImage(metaFile);
+            Graphics grap = Graphics.FromImage(bmp);
             grap.Clear(Color.White);
 
             grap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -2912,7 +2931,7 @@ namespace ZenroRia.hstReport
             _printWaveList(ref grap, ZenroRia.report.evteVanReportDs.drawType.ExportWord);
             grap.Save();
             grap.Dispose();
-            metaFile.Dispose();
+            bmp.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
             bmp.Dispose();
         }
         /// <summary>
@@ -2925,7 +2944,7 @@ namespace ZenroRia.hstReport
             Novacode.Table newTable;
             this.WordMode1EditTableHead(document, out newTable);//报表表格头部
             //绘制图形并且插入图像 在Table最后一行最后一列
-            string newPicName = System.IO.Directory.GetCurrentDirectory() + @"\tmp.emf";    //在当前目录生成一个临时文件tmp.emf
+            string newPicName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "tmp.emf");    //在当前目录生成一个临时文件tmp.emf
             drawSummary(newPicName);
 
             //调取图像大小及插入文件大小
@@ -2961,9 +2980,7 @@ namespace ZenroRia.hstReport
             report_Height = (int)(report_Height * adjust);
 
             Bitmap bmp = new Bitmap(report_Width, report_Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphFrom = Graphics.FromImage(bmp);
-            System.Drawing.Imaging.Metafile metaFile = new System.Drawing.Imaging.Metafile(fileName, graphFrom.GetHdc());
-            Graphics grap = Graphics.FromImage(metaFile);
+            Graphics grap = Graphics.FromImage(bmp);
             grap.Clear(Color.White);
 
             grap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -2974,7 +2991,7 @@ namespace ZenroRia.hstReport
             _printSummary(ref grap, ZenroRia.report.evteVanReportDs.drawType.ExportWord);
             grap.Save();
             grap.Dispose();
-            metaFile.Dispose();
+            bmp.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
             bmp.Dispose();
         }
         /// <summary>
@@ -2987,7 +3004,7 @@ namespace ZenroRia.hstReport
             Novacode.Table newTable;
             this.WordMode1EditTableHead(document, out newTable);//报表表格头部
             //绘制图形并且插入图像 在Table最后一行最后一列
-            string newPicName = System.IO.Directory.GetCurrentDirectory() + @"\tmp.emf";    //在当前目录生成一个临时文件tmp.emf
+            string newPicName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "tmp.emf");    //在当前目录生成一个临时文件tmp.emf
             drawSrcData(newPicName);
 
             //调取图像大小及插入文件大小
@@ -3023,9 +3040,7 @@ namespace ZenroRia.hstReport
             report_Height = (int)(report_Height * adjust);
 
             Bitmap bmp = new Bitmap(report_Width, report_Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphFrom = Graphics.FromImage(bmp);
-            System.Drawing.Imaging.Metafile metaFile = new System.Drawing.Imaging.Metafile(fileName, graphFrom.GetHdc());
-            Graphics grap = Graphics.FromImage(metaFile);
+            Graphics grap = Graphics.FromImage(bmp);
             grap.Clear(Color.White);
 
             grap.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -3036,7 +3051,7 @@ namespace ZenroRia.hstReport
             _printSourceData(ref grap, ZenroRia.report.evteVanReportDs.drawType.ExportWord);
             grap.Save();
             grap.Dispose();
-            metaFile.Dispose();
+            bmp.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
             bmp.Dispose();
         }
         #endregion
