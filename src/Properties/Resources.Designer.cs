@@ -1165,31 +1165,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 中砂
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("中砂", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 中风化岩
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("中风化岩", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+                        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1249,19 +1225,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 卵石
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("卵石", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+                
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1273,31 +1237,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 圆砾
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("圆砾", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 填土
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("填土", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+                        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1345,31 +1285,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 强风化岩
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("强风化岩", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 微风化岩
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("微风化岩", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+                        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1501,103 +1417,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 淤泥
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("淤泥", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 淤泥质土
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("淤泥质土", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 砾砂
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("砾砂", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 粉土
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("粉土", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 粉砂
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("粉砂", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 粉质黏土
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("粉质黏土", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 粗砂
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("粗砂", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 细砂
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("细砂", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+                                                                        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1621,17 +1441,5 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-        
-        /// <summary>
-        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
-        /// </summary>
-        internal static System.Drawing.Bitmap 黏土
-        {
-            get
-            {
-                object obj = ResourceManager.GetObject("黏土", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
             }
-        }
-    }
 }
