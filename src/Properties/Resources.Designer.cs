@@ -1165,7 +1165,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-                        
+        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1225,7 +1225,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-                
+        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1237,7 +1237,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-                        
+        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1285,7 +1285,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-                        
+        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
@@ -1417,7 +1417,7 @@ namespace ZenroRia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-                                                                        
+        
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
