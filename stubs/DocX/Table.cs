@@ -119,12 +119,17 @@ namespace Novacode
                 XWPFTableCell c = r.GetCell(index);
                 if (c == null)
                     continue;
-                CT_TcPr pr = c.GetCTTc().tcPr ?? c.GetCTTc().AddNewTcPr();
-                if (pr.tcW == null)
-                    pr.tcW = new CT_TblWidth();
-                pr.tcW.w = w.ToString();
-                pr.tcW.type = ST_TblWidth.dxa;
+                SetCellWidth(c.GetCTTc().tcPr ?? c.GetCTTc().AddNewTcPr(), w);
             }
+        }
+
+        /// <summary>Sets a cell's width, in twips.</summary>
+        internal static void SetCellWidth(CT_TcPr pr, ulong w)
+        {
+            if (pr.tcW == null)
+                pr.tcW = new CT_TblWidth();
+            pr.tcW.w = w.ToString();
+            pr.tcW.type = ST_TblWidth.dxa;
         }
     }
 
@@ -184,12 +189,7 @@ namespace Novacode
                 pr.gridSpan = new CT_DecimalNumber();
             pr.gridSpan.val = (endIndex - startIndex + 1).ToString();
             if (width > 0)
-            {
-                if (pr.tcW == null)
-                    pr.tcW = new CT_TblWidth();
-                pr.tcW.w = width.ToString();
-                pr.tcW.type = ST_TblWidth.dxa;
-            }
+                Table.SetCellWidth(pr, width);
         }
     }
 
