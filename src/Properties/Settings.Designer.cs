@@ -30,7 +30,7 @@ namespace ZenroRia.Properties
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8765/version/")]
         public string UpdateServiceUrl
@@ -38,10 +38,6 @@ namespace ZenroRia.Properties
             get
             {
                 return ((string)(this["UpdateServiceUrl"]));
-            }
-            set
-            {
-                this["UpdateServiceUrl"] = value;
             }
         }
     }

@@ -78,7 +78,7 @@ namespace YLHstControl
 
             int halfPeriod = Math.Max(1, (int)Math.Round(0.5 / (freq * interval * 0.000001)));
             int onset = cross;
-            while (onset > 0 && cross - onset < halfPeriod && Math.Sign(curve[onset - 1]) == sign && Math.Abs(curve[onset - 1]) < Math.Abs(curve[onset]))
+            while (onset > 0 && cross - onset < halfPeriod && Math.Sign(curve[onset - 1]) != -sign && Math.Abs(curve[onset - 1]) < Math.Abs(curve[onset]))
             {
                 onset--;
             }

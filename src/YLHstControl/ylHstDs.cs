@@ -112,7 +112,7 @@ namespace YLHstControl.ylHstDs
         public float pileD;
         public float pileD2;
         public int pileShape;
-        public DateTime buildingDate = DateTime.Today;
+        public DateTime buildingDate;
         public int tense;
         public float topElevation;
         public float bottomElevation;

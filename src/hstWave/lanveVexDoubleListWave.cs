@@ -49,7 +49,7 @@ namespace ZenroRia.hstWave
                 vbMove.Maximum = n - 1;
                 // This is the number of traces that fit on one page. For example, 500 steps at a
                 // spacing of 2.5 gives a page of 200.
-                vbMove.LargeChange = (int)Math.Floor(n / _ctrl.m_localCfg.ListWigetProperties.fSpacingMultiple);
+                vbMove.LargeChange = Math.Max(1, (int)Math.Floor(n / _ctrl.m_localCfg.ListWigetProperties.fSpacingMultiple));
                 // If the page would run past the last step, Value is pulled back so that the page
                 // ends at n.
                 if (vbMove.Value + vbMove.LargeChange > n)
@@ -82,7 +82,7 @@ namespace ZenroRia.hstWave
             {
                 vbMove.Visible = true;
                 vbMove.Maximum = n;
-                vbMove.LargeChange = (int)Math.Floor(n / _ctrl.m_localCfg.ListWigetProperties.fSpacingMultiple);
+                vbMove.LargeChange = Math.Max(1, (int)Math.Floor(n / _ctrl.m_localCfg.ListWigetProperties.fSpacingMultiple));
 
                 // This scrolls so that the selected depth becomes the last row of the page, never
                 // going below 0. With a cursor of 300 and a page of 200, Value is 101, so rows 101

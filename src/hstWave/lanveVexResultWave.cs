@@ -115,17 +115,16 @@ namespace ZenroRia.hstWave
         /// <summary>
         /// Maps the stored mouse Y to a depth with the same linear scale as the depth ruler.
         /// Example: Height 440 gives 400 px of plot; start depth 19.5 plus move 500 / 1000 gives
-        /// 20, so 20 px per unit; mouse Y 100 gives 5 plus the theoretic top depth. The result
+        /// 20, so 20 px per unit; mouse Y 100 gives 5, as Paint draws it from 0. The result
         /// never exceeds the section's destStartDepth.
         /// </summary>
         private float getDepth(int sectNo , float Y)
         {
             int k = sectNo;
-            float fSampleStart = _ctrl.m_hstData.sectData[k].sourStartDepth + _ctrl.m_hstData.config.jobSetting.move / 1000.0f;
+            float fSampleStart = _ctrl.m_hstData.sectData[k].destStartDepth + _ctrl.m_hstData.config.jobSetting.move / 1000.0f;
 
             float nHeightPerDepth = (Height - _bottomRuleHeight) / (fSampleStart);
-            float fTheoreticTopDepth = _ctrl.getTheoreticTopDepth(k);
-            float mouseDepth = _mouseY / nHeightPerDepth + fTheoreticTopDepth;
+            float mouseDepth = _mouseY / nHeightPerDepth;
             mouseDepth = _ctrl.formatDepth(mouseDepth, sectNo);
 
 

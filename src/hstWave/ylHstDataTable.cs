@@ -225,7 +225,7 @@ namespace ZenroRia.hstWave
             sectionPointCount = data.sectData[0].points.Count;
             endDepth = data.sectData[0].points[sectionPointCount - 1].destDepth;
             retriveDepth = this._ctrl.getTheoreticTopDepth(0);
-            firstDepth = data.sectData[0].sourStartDepth;
+            firstDepth = data.sectData[0].destStartDepth;
             headDepth = retriveDepth;
 
             // 数据显示格式分为两种配置
@@ -456,11 +456,12 @@ namespace ZenroRia.hstWave
 
             float temp;
             // Non-numeric text is rejected and the table is rebuilt from the data, which discards
-            // what was typed.
+            // what was typed. The rebuild is deferred, as below, until the grid has finished
+            // moving the current cell.
             if (!float.TryParse(Convert.ToString(tbDataTable.CurrentCell.Value), out temp))
             {
                 MessageBox.Show(Resources.String91);
-                repaintTable();
+                this.BeginInvoke((MethodInvoker)repaintTable);
                 return;
             }
 

@@ -80,10 +80,11 @@ namespace ZenroRia.Tests
 
             ctrl.judgeWave(2, 0, 0);
 
-            // the bursts start at samples 15 and 35 and pass the threshold 0.1 one sample later
-            Assert.Equal(16, ctrl.m_sectData[0].points[0].TimeIndex);
-            Assert.Equal(36, ctrl.m_sectData[1].points[0].TimeIndex);
-            Assert.Equal(40 + 2 * 18, ctrl.m_sectData[0].points[5].firstTime, 3);
+            // the bursts start from zero at samples 15, 35 and 17, the velocities the file was made with
+            Assert.Equal(15, ctrl.m_sectData[0].points[0].TimeIndex);
+            Assert.Equal(35, ctrl.m_sectData[1].points[0].TimeIndex);
+            Assert.Equal(40 + 2 * 17, ctrl.m_sectData[0].points[5].firstTime, 3);
+            Assert.Equal(300f / 70f, ctrl.getVelocity(0, 0), 4);
             Assert.Equal(2, ctrl.m_UndoOpCnt);
         }
 

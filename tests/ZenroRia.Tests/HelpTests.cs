@@ -22,7 +22,7 @@ namespace ZenroRia.Tests
             HttpListener service = UpdateService.UpdateServer.Start(url, "2.1.0");
             try
             {
-                Settings.Default.UpdateServiceUrl = url;
+                Settings.Default["UpdateServiceUrl"] = url;
                 Assert.Equal("2.1.0", ServiceAPI.GetNewestVersion().Version);
             }
             finally
@@ -34,8 +34,26 @@ namespace ZenroRia.Tests
         [Fact]
         public void GetNewestVersionGivesNullWhenNothingListens()
         {
-            Settings.Default.UpdateServiceUrl = "http://127.0.0.1:" + FreePort() + "/version/";
+            Settings.Default["UpdateServiceUrl"] = "http://127.0.0.1:" + FreePort() + "/version/";
             Assert.Null(ServiceAPI.GetNewestVersion());
+        }
+
+        [Fact]
+        public void SavingADeviceNameKeepsTheUpdateServiceAddress()
+        {
+            string name = Settings.Default.DevName;
+            try
+            {
+                Settings.Default.DevName = "YL-T";
+                Settings.Default.Save();
+                Settings.Default.Reload();
+                Assert.Equal("http://127.0.0.1:8765/version/", Settings.Default.UpdateServiceUrl);
+            }
+            finally
+            {
+                Settings.Default.DevName = name;
+                Settings.Default.Save();
+            }
         }
 
         static int FreePort()

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using YLHstControl;
@@ -72,18 +75,18 @@ namespace ZenroRia.Tests
             using (lanveVexMainWnd wnd = Open(TestData.CopyP1()))
             {
                 ylHstCCtrl ctrl = wnd.m_ctrl;
-                int before = ctrl.m_sectData[0].points[0].TimeIndex;
+                ctrl.setFirstTime(0, 0, 40);
 
                 Click(wnd, "tsmAutoJudge_Click");
-                Assert.Equal(16, ctrl.m_sectData[0].points[0].TimeIndex);
+                Assert.Equal(15, ctrl.m_sectData[0].points[0].TimeIndex);
                 Assert.True(Field<ToolStripItem>(wnd, "tsbUndo").Enabled);
 
                 Click(wnd, "tsmUndo_Click");
-                Assert.Equal(before, ctrl.m_sectData[0].points[0].TimeIndex);
+                Assert.Equal(40, ctrl.m_sectData[0].points[0].TimeIndex);
                 Assert.True(Field<ToolStripItem>(wnd, "tsbRedo").Enabled);
 
                 Click(wnd, "tsmRedo_Click");
-                Assert.Equal(16, ctrl.m_sectData[0].points[0].TimeIndex);
+                Assert.Equal(15, ctrl.m_sectData[0].points[0].TimeIndex);
             }
         }
 
@@ -128,6 +131,69 @@ namespace ZenroRia.Tests
 
                 Assert.Equal("ZK7", wnd.m_ctrl.m_JobSetting.pileInfo.pileNO);
                 Assert.Equal("ZK7", Text(wnd, "tbHoleNo"));
+            }
+        }
+
+        [Fact]
+        public void StartsWithASavedWaveSpacingWiderThanTheHole()
+        {
+            string file = TestData.CopyP1();
+            try
+            {
+                lanveVexMainWnd first = Open(file);
+                for (int i = 0; i < 10; i++)
+                    Click(first, "tsmWaveSpaceWidden_Click");
+                first.Close();
+
+                // 2.00 m in 250 mm steps is 8 steps, fewer than the saved spacing
+                using (lanveVexMainWnd wnd = Open(file))
+                {
+                    Assert.True(wnd.m_ctrl.m_localCfg.ListWigetProperties.fSpacingMultiple > 8);
+                    Assert.Equal(8, Field<int>(Field(Field(wnd, "DoubleListWave"), "lanveVexListWave"), "_move"));
+                    wnd.m_ctrl.setCurSelectDepthList(new List<float> { 1.5f });
+                    wnd.m_ctrl.setCurSelectDepthList(new List<float> { 2f });
+                }
+            }
+            finally
+            {
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ylHstCConfig.defCfgFileName));
+            }
+        }
+
+        [Fact]
+        public void DrillingDateOfAnHstIsTheTestDateLessAMonthAndAnHssKeepsIt()
+        {
+            string file = TestData.CopyP1(), hst = file.Replace("P1.", "P2."), hss = Path.ChangeExtension(file, ".HSS");
+            using (lanveVexMainWnd wnd = Open(file))
+            {
+                Field<DateTimePicker>(wnd, "dtOpenDate").Value = new DateTime(2019, 1, 15);
+                wnd.m_ctrl.saveFile(hss);
+                wnd.m_ctrl.saveFile(hst);
+            }
+            // the test date is 2020-05-01
+            using (lanveVexMainWnd wnd = Open(hst))
+                Assert.Equal(new DateTime(2020, 4, 1), wnd.m_ctrl.m_JobSetting.pileInfo.buildingDate);
+            using (lanveVexMainWnd wnd = Open(hss))
+                Assert.Equal(new DateTime(2019, 1, 15), Field<DateTimePicker>(wnd, "dtOpenDate").Value);
+        }
+
+        [Fact]
+        public void OpensAFileWhoseSourceStartDepthDiffersAndSelectsTheDrawnDepth()
+        {
+            // the hand-made file with the sections' source start depth at 1.70 m, destination 2.00 m
+            string file = TestData.CopyP1();
+            string info = Encoding.UTF8.GetString(Convert.FromBase64String(File.ReadAllText(file).Substring(7)));
+            File.WriteAllText(file, "c3QeWxw" + Convert.ToBase64String(Encoding.UTF8.GetBytes(info.Replace("<sourStartDepth>2<", "<sourStartDepth>1.7<"))));
+            using (lanveVexMainWnd wnd = Open(file))
+            {
+                DataGridView grid = Field<DataGridView>(Field(wnd, "DataTable"), "tbDataTable");
+                Assert.Equal(9, grid.RowCount);
+                Assert.Equal("2.00", grid[1, 8].Value);
+
+                // the curves are drawn over 0..2.25 m above the 40 px velocity ruler
+                Control result = Field<Control>(wnd, "ResultWave");
+                Call(result, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, (result.Height - 40) * 125 / 225, 0));
+                Assert.Equal(new[] { 1.25f }, wnd.m_ctrl.m_SelectDepths);
             }
         }
 

@@ -111,6 +111,31 @@ namespace ZenroRia.Tests
         }
 
         [Fact]
+        public void DataTableRefusesABadVelocityEndedWithEnterAndGoesOn()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            ylHstDataTable table = new ylHstDataTable { Size = new Size(600, 300) };
+            using (Form form = new Form())
+            {
+                form.Controls.Add(table);
+                form.Show();
+                Init(ctrl, table);
+                table.repaint();
+                DataGridView grid = (DataGridView)UiKit.Field(table, "tbDataTable");
+
+                grid.CurrentCell = grid[3, 7];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "x";
+                Assert.Equal(1, UiKit.AnsweringModal(() => UiKit.Call(grid, "ProcessDialogKey", Keys.Enter)));
+                Application.DoEvents();
+
+                Assert.Equal(9, grid.RowCount);
+                Assert.Equal("4.286", grid[3, 7].Value);
+                Assert.Equal(15, ctrl.m_sectData[0].points[1].TimeIndex);
+            }
+        }
+
+        [Fact]
         public void OutputViewDrawsTheSheetAndItsMenuSplitsAndJoinsTheResultLayers()
         {
             ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
