@@ -204,6 +204,7 @@ namespace ZenroRia.hstForm
                 // Moving one boundary changes two layers, so both thicknesses and average speeds
                 // are recalculated.
                 soils[curSoilIdx].endDepth = f;
+                curEndDepth = f;
                 soils[curSoilIdx].thick = soils[curSoilIdx].endDepth - soils[curSoilIdx].startDepth;
                 soils[curSoilIdx].pSpeed = lanveVexCAlgorithm.calAverV(_ctrl, soils[curSoilIdx].startDepth, soils[curSoilIdx].endDepth);
 

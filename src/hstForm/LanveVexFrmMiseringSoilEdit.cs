@@ -249,6 +249,7 @@ namespace ZenroRia.hstForm
             // Both sides of the boundary are updated together so this layer's end always equals
             // the next layer's start.
             soils[this.curSoilIdx].endDepth = newEndDepth;
+            this.curEndDepth = newEndDepth;
             soils[this.curSoilIdx].thick = soils[this.curSoilIdx].endDepth - soils[this.curSoilIdx].startDepth;
 
             soils[this.curSoilIdx+1].startDepth = newEndDepth;

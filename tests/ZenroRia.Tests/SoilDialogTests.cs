@@ -123,6 +123,22 @@ namespace ZenroRia.Tests
             Assert.Equal(new[] { 0f, 0f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].poissonRatio, ctrl.m_hstData.hstResultSoilLayer[0].sSpeed });
         }
 
+        [Fact]
+        public void RefusedBoundaryPutsBackTheAcceptedOneInBothLayerEditors()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            foreach (Form f in new Form[] { new LanveVexFrmHstResultSoilEdit(ref ctrl), new LanveVexFrmMiseringSoilEdit(ref ctrl) })
+            {
+                Click(f, "btnAddSoil_Click");
+                Select(f, 0);
+                Type(f, "txtEndDepth", "1.5");
+                Assert.Equal(1, AnsweringModal(() => Type(f, "txtEndDepth", "0")));
+                Leave(f, "txtEndDepth");
+                Click(f, "btnOK_Click");
+            }
+            Assert.Equal(new[] { 1.5f, 1.5f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].endDepth, ctrl.m_hstData.miseringSoilLayer[0].endDepth });
+        }
+
         static CHstResultSoilLayer Layer(LanveVexFrmHstResultSoilEdit f)
         {
             return ((List<CHstResultSoilLayer>)Field(f, "soils"))[0];
@@ -134,6 +150,12 @@ namespace ZenroRia.Tests
             TextBox t = (TextBox)Field(f, box);
             t.Text = text;
             Call(f, box + "_Validating", t, new CancelEventArgs());
+        }
+
+        /// <summary>Passes the focus through a box without typing, which runs its Validating handler.</summary>
+        static void Leave(Form f, string box)
+        {
+            Call(f, box + "_Validating", Field(f, box), new CancelEventArgs());
         }
 
         static void Select(Form f, int layer)
