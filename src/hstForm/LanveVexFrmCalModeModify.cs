@@ -285,8 +285,9 @@ namespace ZenroRia.hstForm
                 this.txtCapacity1.Focus();
                 return;
             }
-            // txtCapacity1 and txtCapacity2 write the same field, so the last box validated wins.
+            // txtCapacity1 and txtCapacity2 write the same field; each shows what the other stores.
             soils[this._curSoilIndex].capacity = sx;
+            this.txtCapacity2.Text = soils[this._curSoilIndex].capacity.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 
@@ -302,6 +303,7 @@ namespace ZenroRia.hstForm
             }
             // txtRockSpeed1 and txtRockSpeed2 also write one shared field.
             soils[this._curSoilIndex].rockSpeed = sx;
+            this.txtRockSpeed2.Text = soils[this._curSoilIndex].rockSpeed.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 
@@ -333,6 +335,7 @@ namespace ZenroRia.hstForm
                 return;
             }
             soils[this._curSoilIndex].capacity = sx;
+            this.txtCapacity1.Text = soils[this._curSoilIndex].capacity.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 
@@ -347,6 +350,7 @@ namespace ZenroRia.hstForm
                 return;
             }
             soils[this._curSoilIndex].rockSpeed = sx;
+            this.txtRockSpeed1.Text = soils[this._curSoilIndex].rockSpeed.ToString("f2");
             this._ctrl.setHstResultSoilLayer(soils);
         }
 

@@ -139,6 +139,25 @@ namespace ZenroRia.Tests
             Assert.Equal(new[] { 1.5f, 1.5f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].endDepth, ctrl.m_hstData.miseringSoilLayer[0].endDepth });
         }
 
+        [Fact]
+        public void CalModeRockSpeedAndDensityTypedOnOneTabStayWhenTheOtherTabsBoxIsLeft()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            Click(new LanveVexFrmHstResultSoilEdit(ref ctrl), "btnOK_Click");
+            LanveVexFrmCalModeModify f = new LanveVexFrmCalModeModify(ref ctrl, 0);
+
+            Type(f, "txtRockSpeed1", "5");
+            Type(f, "txtCapacity1", "2.2");
+            Leave(f, "txtRockSpeed2");
+            Leave(f, "txtCapacity2");
+            Assert.Equal(new[] { 5f, 2.2f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].rockSpeed, ctrl.m_hstData.hstResultSoilLayer[0].capacity });
+            Type(f, "txtRockSpeed2", "6");
+            Type(f, "txtCapacity2", "2.4");
+            Leave(f, "txtRockSpeed1");
+            Leave(f, "txtCapacity1");
+            Assert.Equal(new[] { 6f, 2.4f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].rockSpeed, ctrl.m_hstData.hstResultSoilLayer[0].capacity });
+        }
+
         static CHstResultSoilLayer Layer(LanveVexFrmHstResultSoilEdit f)
         {
             return ((List<CHstResultSoilLayer>)Field(f, "soils"))[0];
