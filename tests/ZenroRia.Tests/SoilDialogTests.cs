@@ -123,6 +123,41 @@ namespace ZenroRia.Tests
             Assert.Equal(new[] { 0f, 0f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].poissonRatio, ctrl.m_hstData.hstResultSoilLayer[0].sSpeed });
         }
 
+        [Fact]
+        public void RefusedBoundaryPutsBackTheAcceptedOneInBothLayerEditors()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            foreach (Form f in new Form[] { new LanveVexFrmHstResultSoilEdit(ref ctrl), new LanveVexFrmMiseringSoilEdit(ref ctrl) })
+            {
+                Click(f, "btnAddSoil_Click");
+                Select(f, 0);
+                Type(f, "txtEndDepth", "1.5");
+                Assert.Equal(1, AnsweringModal(() => Type(f, "txtEndDepth", "0")));
+                Leave(f, "txtEndDepth");
+                Click(f, "btnOK_Click");
+            }
+            Assert.Equal(new[] { 1.5f, 1.5f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].endDepth, ctrl.m_hstData.miseringSoilLayer[0].endDepth });
+        }
+
+        [Fact]
+        public void CalModeRockSpeedAndDensityTypedOnOneTabStayWhenTheOtherTabsBoxIsLeft()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            Click(new LanveVexFrmHstResultSoilEdit(ref ctrl), "btnOK_Click");
+            LanveVexFrmCalModeModify f = new LanveVexFrmCalModeModify(ref ctrl, 0);
+
+            Type(f, "txtRockSpeed1", "5");
+            Type(f, "txtCapacity1", "2.2");
+            Leave(f, "txtRockSpeed2");
+            Leave(f, "txtCapacity2");
+            Assert.Equal(new[] { 5f, 2.2f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].rockSpeed, ctrl.m_hstData.hstResultSoilLayer[0].capacity });
+            Type(f, "txtRockSpeed2", "6");
+            Type(f, "txtCapacity2", "2.4");
+            Leave(f, "txtRockSpeed1");
+            Leave(f, "txtCapacity1");
+            Assert.Equal(new[] { 6f, 2.4f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].rockSpeed, ctrl.m_hstData.hstResultSoilLayer[0].capacity });
+        }
+
         static CHstResultSoilLayer Layer(LanveVexFrmHstResultSoilEdit f)
         {
             return ((List<CHstResultSoilLayer>)Field(f, "soils"))[0];
@@ -134,6 +169,12 @@ namespace ZenroRia.Tests
             TextBox t = (TextBox)Field(f, box);
             t.Text = text;
             Call(f, box + "_Validating", t, new CancelEventArgs());
+        }
+
+        /// <summary>Passes the focus through a box without typing, which runs its Validating handler.</summary>
+        static void Leave(Form f, string box)
+        {
+            Call(f, box + "_Validating", Field(f, box), new CancelEventArgs());
         }
 
         static void Select(Form f, int layer)
