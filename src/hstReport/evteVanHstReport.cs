@@ -344,7 +344,7 @@ namespace ZenroRia.hstReport
             if (this.getMperPage(this.LayoutArgs, 0) > 0)//第一节
             {
                 iRet = Convert.ToInt32(this._ctrl.m_sectData[0].sourStartDepth) / this.getMperPage(this.LayoutArgs, 0);
-                if (iRet % this.getMperPage(this.LayoutArgs, 0) != 0)
+                if (this._ctrl.m_sectData[0].sourStartDepth > iRet * this.getMperPage(this.LayoutArgs, 0))
                 {
                     ++iRet;
                 }

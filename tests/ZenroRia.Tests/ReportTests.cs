@@ -144,11 +144,11 @@ namespace ZenroRia.Tests
             return true;
         }
 
-        static bool HasInk(Bitmap bmp)
+        static bool HasInk(Bitmap bmp, Func<Color, bool> ink = null)
         {
             for (int y = 0; y < bmp.Height; y += 4)
                 for (int x = 0; x < bmp.Width; x += 4)
-                    if (bmp.GetPixel(x, y).GetBrightness() < 0.5f)
+                    if (ink == null ? bmp.GetPixel(x, y).GetBrightness() < 0.5f : ink(bmp.GetPixel(x, y)))
                         return true;
             return false;
         }
@@ -224,6 +224,20 @@ namespace ZenroRia.Tests
             Assert.Equal(4, changed.Count);
             for (int i = 0; i < 4; i++)
                 Assert.False(SamePixels(pages[i], changed[i]), Kinds[i]);
+        }
+
+        [Fact]
+        public void DepthPagesOfADeeperHoleReachItsBottom()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            // the 6 depths 2000 mm apart from 10 m: 5 m a page gives 2 pages of each depth-paged kind
+            ctrl.setHstDepthAmend(new ylHstCOperate.CDepthAmend { gapAmend = 2000, depthAmendVal = 10 });
+            Setup(ctrl, dlg => Ctl<ComboBox>(dlg, "cbViewStyle").SelectedIndex = 1);
+
+            List<Bitmap> pages = MenuPreview(ctrl);
+            Assert.Equal(2 + 2 + 2 + 1, pages.Count);
+            // the second velocity page, 5-10 m, holds the coloured curves of 6, 8 and 10 m
+            Assert.True(HasInk(pages[1], c => c.GetSaturation() > 0.5f));
         }
 
         [Fact]
