@@ -1809,13 +1809,13 @@ namespace ZenroRia.hstReport
                     {
                         if ((int)this._ctrl.m_localCfg.OutputWigetProperties.calMode == 0)
                         {
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowSSpeed)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
                                 grap.DrawString(resultCData[i].capacity.ToString("f2"), font, brush, rectDraw, format);
                             }
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowSSpeed)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
@@ -1839,13 +1839,13 @@ namespace ZenroRia.hstReport
                         }
                         else
                         {
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowPoissonRatio)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity2)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
                                 grap.DrawString(resultCData[i].capacity.ToString("f2"), font, brush, rectDraw, format);
                             }
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity2)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowPoissonRatio)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);

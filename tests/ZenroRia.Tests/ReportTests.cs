@@ -241,6 +241,29 @@ namespace ZenroRia.Tests
         }
 
         [Fact]
+        public void SummaryDensityAndPoissonColumnsShowTheirOwnValues()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            Setup(ctrl, dlg => Ctl<CheckBox>(dlg, "chkExportVHistogram").Checked = Ctl<CheckBox>(dlg, "chkExportWaveList").Checked = Ctl<CheckBox>(dlg, "chkExportSrcTable").Checked = false);
+            YLHstControl.ylHstDs.CHstResultSoilLayer layer = new YLHstControl.ylHstDs.CHstResultSoilLayer { endDepth = 2, capacity = 2.4f, poissonRatio = 0.31f };
+            ctrl.m_hstData.hstResultSoilLayer.Add(layer);
+            ylHstCConfig.COutputWigetProperties output = ctrl.m_localCfg.OutputWigetProperties;
+
+            // with density alone another Poisson ratio leaves the page as it is, and the other way round
+            foreach (ylHstCConfig.COutputWigetProperties.eCalMode mode in new[] { ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1, ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode2 })
+                foreach (bool density in new[] { true, false })
+                {
+                    output.calMode = mode;
+                    output.eShowCapacity1 = output.eShowCapacity2 = density;
+                    output.eShowSSpeed = output.eShowPoissonRatio = !density;
+                    Bitmap before = MenuPreview(ctrl).Single();
+                    layer.poissonRatio += density ? 1 : 0;
+                    layer.capacity += density ? 0 : 1;
+                    Assert.True(SamePixels(before, MenuPreview(ctrl).Single()), mode + (density ? " density" : " Poisson ratio"));
+                }
+        }
+
+        [Fact]
         public void MenuPrintOpensThePrintDialog()
         {
             ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
