@@ -42,8 +42,8 @@ namespace ZenroRia.hstReport
             }
         }
         /// <summary>
-        /// Zero-based index of the page being rendered. PrintPage, the exports and the preview
-        /// mouse wheel all read and move it, so it must be back at zero before a new pass starts.
+        /// Zero-based index of the page being rendered. PrintPage and the exports read and move
+        /// it, so it must be back at zero before a new pass starts.
         /// </summary>
         private int curPageIndex;
         /// <summary>
@@ -566,9 +566,10 @@ namespace ZenroRia.hstReport
         void PrintPreviewControl_MouseWheel(object sender, MouseEventArgs e)
         {
             // The wheel moves the preview start page: up goes back, down goes forward, and both
-            // wrap. It shares curPageIndex with the renderer.
+            // wrap. The local below shadows the render cursor, which the wheel must leave alone.
             if (!SystemInformation.MouseWheelPresent)
                 return;
+            int curPageIndex = printPrevDlg.PrintPreviewControl.StartPage;
             if (e.Delta > 0)
             {
                 if (curPageIndex == 0)

@@ -119,14 +119,17 @@ namespace ZenroRia.Tests
             return pages;
         }
 
-        // The menu's print preview: the preview dialog opens on the report's document.
-        static List<Bitmap> MenuPreview(ylHstCCtrl ctrl)
+        // The menu's print preview: the preview dialog opens on the report's document (the mouse
+        // wheel turned in it first, if given).
+        static List<Bitmap> MenuPreview(ylHstCCtrl ctrl, MouseEventArgs wheel = null)
         {
             List<Bitmap> pages = null;
             using (LanveVexFrmPrint dlg = new LanveVexFrmPrint(ref ctrl))
             {
                 Modal(() => dlg.PrintFunc(false), f =>
                 {
+                    if (f is printPreviewDlg && wheel != null)
+                        UiKit.Call(((printPreviewDlg)f).PrintPreviewControl, "OnMouseWheel", wheel);
                     if (f is printPreviewDlg)
                         pages = Pages(((printPreviewDlg)f).Document);
                 });
@@ -261,6 +264,18 @@ namespace ZenroRia.Tests
                     layer.capacity += density ? 0 : 1;
                     Assert.True(SamePixels(before, MenuPreview(ctrl).Single()), mode + (density ? " density" : " Poisson ratio"));
                 }
+        }
+
+        [Fact]
+        public void PreviewWheelLeavesThePagesAsTheyAre()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+
+            List<Bitmap> pages = MenuPreview(ctrl);
+            List<Bitmap> wheeled = MenuPreview(ctrl, new MouseEventArgs(MouseButtons.None, 0, 100, 100, -120));
+            Assert.Equal(pages.Count, wheeled.Count);
+            for (int i = 0; i < pages.Count; i++)
+                Assert.True(SamePixels(pages[i], wheeled[i]), Kinds[i]);
         }
 
         [Fact]
