@@ -99,12 +99,12 @@ namespace ZenroRia.hstForm
             txtTitleData.Text = layoutArgs.Title.Text;
             cbTitleSize.Text = layoutArgs.Title.Size.ToString();
 
-            // The (int) cast truncates, and NumericUpDown throws if the result is outside its
-            // Minimum and Maximum.
-            numMarginLeft.Value = (int)(layoutArgs.MarginLeft / ratio);
-            numMarginRight.Value = (int)(layoutArgs.MarginRight / ratio);
-            numMarginTop.Value = (int)(layoutArgs.MarginTop / ratio);
-            numMarginBottom.Value = (int)(layoutArgs.MarginBottom / ratio);
+            // Rounded back to the whole millimetres saved as rounded pixels. NumericUpDown throws
+            // if the result is outside its Minimum and Maximum.
+            numMarginLeft.Value = Convert.ToInt32(layoutArgs.MarginLeft / ratio);
+            numMarginRight.Value = Convert.ToInt32(layoutArgs.MarginRight / ratio);
+            numMarginTop.Value = Convert.ToInt32(layoutArgs.MarginTop / ratio);
+            numMarginBottom.Value = Convert.ToInt32(layoutArgs.MarginBottom / ratio);
 
             cbPrintPageNum.Checked = layoutArgs.PageNum.Show;
             if (cbPrintPageNum.Checked)
@@ -121,7 +121,7 @@ namespace ZenroRia.hstForm
             chkBindingLine.Checked = layoutArgs.bindingLine.Show;
             // The binding margin is restored even when the line is hidden. Its control allows 0 to
             // 20.
-            numBindingLine.Value = (int)(layoutArgs.bindingLine.Margin / ratio);
+            numBindingLine.Value = Convert.ToInt32(layoutArgs.bindingLine.Margin / ratio);
             if (chkBindingLine.Checked)
             {
                 cbBindingLocation.SelectedIndex = layoutArgs.bindingLine.bindingLineLocaltion;
@@ -138,6 +138,7 @@ namespace ZenroRia.hstForm
             chkCH13WaveList.Checked = layoutArgs.dataWaveList.showCH13List;
 
             chkExportVHistogram.Checked = layoutArgs.dataVHistogram.show;
+            chkVPH.Checked = layoutArgs.dataVHistogram.showVPH;
             chkCH12V.Checked = layoutArgs.dataVHistogram.showCH12V;
             chkCH13V.Checked = layoutArgs.dataVHistogram.showCH13V;
 

@@ -168,6 +168,11 @@ namespace ZenroRia.Tests
                 Ctl<CheckBox>(dlg, "cbPrintPageNum").Checked = true;
                 Ctl<ComboBox>(dlg, "cbPageNumsStyle").SelectedIndex = 3;
                 Ctl<ComboBox>(dlg, "cbPageNumLocation").SelectedIndex = 2;
+                Ctl<CheckBox>(dlg, "chkVPH").Checked = false;
+                Ctl<NumericUpDown>(dlg, "numMarginTop").Value = 25;
+                Ctl<CheckBox>(dlg, "chkBindingLine").Checked = true;
+                Ctl<ComboBox>(dlg, "cbBindingLocation").SelectedIndex = Ctl<ComboBox>(dlg, "cbBindingStyle").SelectedIndex = 1;
+                Ctl<NumericUpDown>(dlg, "numBindingLine").Value = 8;
             });
 
             Assert.Equal(DialogResult.OK, result);
@@ -185,6 +190,9 @@ namespace ZenroRia.Tests
                 Assert.Equal(1, Ctl<ComboBox>(again, "cbViewStyle").SelectedIndex);
                 Assert.Equal(2, Ctl<ComboBox>(again, "cbPageNumLocation").SelectedIndex);
                 Assert.Equal(20m, Ctl<NumericUpDown>(again, "numMarginLeft").Value);
+                Assert.Equal(25m, Ctl<NumericUpDown>(again, "numMarginTop").Value);
+                Assert.Equal(8m, Ctl<NumericUpDown>(again, "numBindingLine").Value);
+                Assert.False(Ctl<CheckBox>(again, "chkVPH").Checked);
             }
         }
 
