@@ -601,7 +601,7 @@ namespace ZenroRia.hstReport
             format.Alignment = (System.Drawing.StringAlignment)this.LayoutArgs.Header.Align;
             int nHeight = (LayoutArgs.Header.Size + 10) * zoomRatio;
 
-            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(LayoutArgs.MarginLeft * zoomRatio, LayoutArgs.MarginTop * zoomRatio - nHeight * zoomRatio, LayoutArgs.Layout.ReportWidth * zoomRatio, nHeight * zoomRatio);
+            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(LayoutArgs.MarginLeft * zoomRatio, LayoutArgs.MarginTop * zoomRatio - nHeight, LayoutArgs.Layout.ReportWidth * zoomRatio, nHeight);
             graph.DrawString(this.LayoutArgs.Header.Text, new System.Drawing.Font("宋体", this.LayoutArgs.Header.Size * zoomRatio, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel), System.Drawing.Brushes.Black, rect, format);
         }
         private void _printReportFooter(ref System.Drawing.Graphics graph)
@@ -675,7 +675,6 @@ namespace ZenroRia.hstReport
             float yEnd = 0;
             if (LayoutArgs.bindingLine.bindingLineLocaltion == 1)//水平装订线
             {
-                // The line ends are not multiplied by zoomRatio, unlike other elements.
                 xStart = LayoutArgs.MarginLeft;
                 yStart = LayoutArgs.bindingLine.Margin;
                 xEnd = LayoutArgs.Layout.ReportWidth + xStart;
@@ -689,7 +688,7 @@ namespace ZenroRia.hstReport
                 yEnd = yStart + LayoutArgs.Layout.ReportHeight;
             }
 
-            graph.DrawLine(pen, xStart, yStart, xEnd, yEnd);
+            graph.DrawLine(pen, xStart * zoomRatio, yStart * zoomRatio, xEnd * zoomRatio, yEnd * zoomRatio);
         }
         /// <summary>
         /// 绘制页眉

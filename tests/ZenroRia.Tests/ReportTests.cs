@@ -156,6 +156,15 @@ namespace ZenroRia.Tests
             return false;
         }
 
+        // The leftmost column and the topmost row that hold ink.
+        static Point FirstInk(Bitmap bmp)
+        {
+            Func<int, int, bool> ink = (x, y) => bmp.GetPixel(x, y).GetBrightness() < 0.5f;
+            int left = Enumerable.Range(0, bmp.Width).First(x => Enumerable.Range(0, bmp.Height).Any(y => ink(x, y)));
+            int top = Enumerable.Range(0, bmp.Height).First(y => Enumerable.Range(0, bmp.Width).Any(x => ink(x, y)));
+            return new Point(left, top);
+        }
+
         [Fact]
         public void PrintSetupSavesALayoutThatReadsBack()
         {
@@ -354,6 +363,41 @@ namespace ZenroRia.Tests
             finally
             {
                 Directory.Delete(dir, true);   // 40 MB a bitmap
+            }
+        }
+
+        [Fact]
+        public void BitmapHeaderAndBindingLineStandWhereThePrintedPageHasThem()
+        {
+            string file = TestData.CopyP1();
+            ylHstCCtrl ctrl = new ylHstCCtrl(file);
+            Setup(ctrl, dlg =>
+            {
+                Ctl<CheckBox>(dlg, "cbPrintHeader").Checked = true;
+                Ctl<TextBox>(dlg, "txtHeaderData").Text = "ZK1";
+                Ctl<ComboBox>(dlg, "cbHeaderSize").SelectedIndex = 0;
+                Ctl<ComboBox>(dlg, "cbHeaderLocation").SelectedIndex = 0;
+                Ctl<CheckBox>(dlg, "chkBindingLine").Checked = true;
+                Ctl<ComboBox>(dlg, "cbBindingLocation").SelectedIndex = 0;
+                Ctl<ComboBox>(dlg, "cbBindingStyle").SelectedIndex = 0;
+                Ctl<CheckBox>(dlg, "chkExportWaveList").Checked = Ctl<CheckBox>(dlg, "chkExportSummaryTable").Checked = Ctl<CheckBox>(dlg, "chkExportSrcTable").Checked = false;
+            });
+            string name = Path.Combine(Path.GetDirectoryName(file), "P1");
+            try
+            {
+                // the binding line is the leftmost ink, the header the topmost
+                Point printed = FirstInk(MenuPreview(ctrl).Single());
+                Assert.Empty(Modal(() => Assert.True(new evteVanHstReport(SavedLayout(), ref ctrl).ExportPicMode1(name))));
+                using (Bitmap bmp = new Bitmap(name + Kinds[0] + "-1.bmp"))
+                {
+                    Point drawn = FirstInk(bmp);
+                    Assert.InRange(drawn.X / 4, printed.X - 1, printed.X + 1);
+                    Assert.InRange(drawn.Y / 4, printed.Y - 1, printed.Y + 1);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(file), true);
             }
         }
 
