@@ -42,8 +42,8 @@ namespace ZenroRia.hstReport
             }
         }
         /// <summary>
-        /// Zero-based index of the page being rendered. PrintPage, the exports and the preview
-        /// mouse wheel all read and move it, so it must be back at zero before a new pass starts.
+        /// Zero-based index of the page being rendered. PrintPage and the exports read and move
+        /// it, so it must be back at zero before a new pass starts.
         /// </summary>
         private int curPageIndex;
         /// <summary>
@@ -344,7 +344,7 @@ namespace ZenroRia.hstReport
             if (this.getMperPage(this.LayoutArgs, 0) > 0)//第一节
             {
                 iRet = Convert.ToInt32(this._ctrl.m_sectData[0].sourStartDepth) / this.getMperPage(this.LayoutArgs, 0);
-                if (iRet % this.getMperPage(this.LayoutArgs, 0) != 0)
+                if (this._ctrl.m_sectData[0].sourStartDepth > iRet * this.getMperPage(this.LayoutArgs, 0))
                 {
                     ++iRet;
                 }
@@ -566,9 +566,10 @@ namespace ZenroRia.hstReport
         void PrintPreviewControl_MouseWheel(object sender, MouseEventArgs e)
         {
             // The wheel moves the preview start page: up goes back, down goes forward, and both
-            // wrap. It shares curPageIndex with the renderer.
+            // wrap. The local below shadows the render cursor, which the wheel must leave alone.
             if (!SystemInformation.MouseWheelPresent)
                 return;
+            int curPageIndex = printPrevDlg.PrintPreviewControl.StartPage;
             if (e.Delta > 0)
             {
                 if (curPageIndex == 0)
@@ -600,7 +601,7 @@ namespace ZenroRia.hstReport
             format.Alignment = (System.Drawing.StringAlignment)this.LayoutArgs.Header.Align;
             int nHeight = (LayoutArgs.Header.Size + 10) * zoomRatio;
 
-            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(LayoutArgs.MarginLeft * zoomRatio, LayoutArgs.MarginTop * zoomRatio - nHeight * zoomRatio, LayoutArgs.Layout.ReportWidth * zoomRatio, nHeight * zoomRatio);
+            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(LayoutArgs.MarginLeft * zoomRatio, LayoutArgs.MarginTop * zoomRatio - nHeight, LayoutArgs.Layout.ReportWidth * zoomRatio, nHeight);
             graph.DrawString(this.LayoutArgs.Header.Text, new System.Drawing.Font("宋体", this.LayoutArgs.Header.Size * zoomRatio, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel), System.Drawing.Brushes.Black, rect, format);
         }
         private void _printReportFooter(ref System.Drawing.Graphics graph)
@@ -674,7 +675,6 @@ namespace ZenroRia.hstReport
             float yEnd = 0;
             if (LayoutArgs.bindingLine.bindingLineLocaltion == 1)//水平装订线
             {
-                // The line ends are not multiplied by zoomRatio, unlike other elements.
                 xStart = LayoutArgs.MarginLeft;
                 yStart = LayoutArgs.bindingLine.Margin;
                 xEnd = LayoutArgs.Layout.ReportWidth + xStart;
@@ -688,7 +688,7 @@ namespace ZenroRia.hstReport
                 yEnd = yStart + LayoutArgs.Layout.ReportHeight;
             }
 
-            graph.DrawLine(pen, xStart, yStart, xEnd, yEnd);
+            graph.DrawLine(pen, xStart * zoomRatio, yStart * zoomRatio, xEnd * zoomRatio, yEnd * zoomRatio);
         }
         /// <summary>
         /// 绘制页眉
@@ -1809,13 +1809,13 @@ namespace ZenroRia.hstReport
                     {
                         if ((int)this._ctrl.m_localCfg.OutputWigetProperties.calMode == 0)
                         {
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowSSpeed)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
                                 grap.DrawString(resultCData[i].capacity.ToString("f2"), font, brush, rectDraw, format);
                             }
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowSSpeed)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
@@ -1839,13 +1839,13 @@ namespace ZenroRia.hstReport
                         }
                         else
                         {
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowPoissonRatio)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity2)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);
                                 grap.DrawString(resultCData[i].capacity.ToString("f2"), font, brush, rectDraw, format);
                             }
-                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity2)
+                            if (this._ctrl.m_localCfg.OutputWigetProperties.eShowPoissonRatio)
                             {
                                 rectDraw.X += rectDraw.Width;
                                 rectDraw.Width = (int)(colWidtheT);

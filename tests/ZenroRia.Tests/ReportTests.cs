@@ -119,14 +119,17 @@ namespace ZenroRia.Tests
             return pages;
         }
 
-        // The menu's print preview: the preview dialog opens on the report's document.
-        static List<Bitmap> MenuPreview(ylHstCCtrl ctrl)
+        // The menu's print preview: the preview dialog opens on the report's document (the mouse
+        // wheel turned in it first, if given).
+        static List<Bitmap> MenuPreview(ylHstCCtrl ctrl, MouseEventArgs wheel = null)
         {
             List<Bitmap> pages = null;
             using (LanveVexFrmPrint dlg = new LanveVexFrmPrint(ref ctrl))
             {
                 Modal(() => dlg.PrintFunc(false), f =>
                 {
+                    if (f is printPreviewDlg && wheel != null)
+                        UiKit.Call(((printPreviewDlg)f).PrintPreviewControl, "OnMouseWheel", wheel);
                     if (f is printPreviewDlg)
                         pages = Pages(((printPreviewDlg)f).Document);
                 });
@@ -144,13 +147,22 @@ namespace ZenroRia.Tests
             return true;
         }
 
-        static bool HasInk(Bitmap bmp)
+        static bool HasInk(Bitmap bmp, Func<Color, bool> ink = null)
         {
             for (int y = 0; y < bmp.Height; y += 4)
                 for (int x = 0; x < bmp.Width; x += 4)
-                    if (bmp.GetPixel(x, y).GetBrightness() < 0.5f)
+                    if (ink == null ? bmp.GetPixel(x, y).GetBrightness() < 0.5f : ink(bmp.GetPixel(x, y)))
                         return true;
             return false;
+        }
+
+        // The leftmost column and the topmost row that hold ink.
+        static Point FirstInk(Bitmap bmp)
+        {
+            Func<int, int, bool> ink = (x, y) => bmp.GetPixel(x, y).GetBrightness() < 0.5f;
+            int left = Enumerable.Range(0, bmp.Width).First(x => Enumerable.Range(0, bmp.Height).Any(y => ink(x, y)));
+            int top = Enumerable.Range(0, bmp.Height).First(y => Enumerable.Range(0, bmp.Width).Any(x => ink(x, y)));
+            return new Point(left, top);
         }
 
         [Fact]
@@ -165,6 +177,11 @@ namespace ZenroRia.Tests
                 Ctl<CheckBox>(dlg, "cbPrintPageNum").Checked = true;
                 Ctl<ComboBox>(dlg, "cbPageNumsStyle").SelectedIndex = 3;
                 Ctl<ComboBox>(dlg, "cbPageNumLocation").SelectedIndex = 2;
+                Ctl<CheckBox>(dlg, "chkVPH").Checked = false;
+                Ctl<NumericUpDown>(dlg, "numMarginTop").Value = 25;
+                Ctl<CheckBox>(dlg, "chkBindingLine").Checked = true;
+                Ctl<ComboBox>(dlg, "cbBindingLocation").SelectedIndex = Ctl<ComboBox>(dlg, "cbBindingStyle").SelectedIndex = 1;
+                Ctl<NumericUpDown>(dlg, "numBindingLine").Value = 8;
             });
 
             Assert.Equal(DialogResult.OK, result);
@@ -182,6 +199,9 @@ namespace ZenroRia.Tests
                 Assert.Equal(1, Ctl<ComboBox>(again, "cbViewStyle").SelectedIndex);
                 Assert.Equal(2, Ctl<ComboBox>(again, "cbPageNumLocation").SelectedIndex);
                 Assert.Equal(20m, Ctl<NumericUpDown>(again, "numMarginLeft").Value);
+                Assert.Equal(25m, Ctl<NumericUpDown>(again, "numMarginTop").Value);
+                Assert.Equal(8m, Ctl<NumericUpDown>(again, "numBindingLine").Value);
+                Assert.False(Ctl<CheckBox>(again, "chkVPH").Checked);
             }
         }
 
@@ -224,6 +244,55 @@ namespace ZenroRia.Tests
             Assert.Equal(4, changed.Count);
             for (int i = 0; i < 4; i++)
                 Assert.False(SamePixels(pages[i], changed[i]), Kinds[i]);
+        }
+
+        [Fact]
+        public void DepthPagesOfADeeperHoleReachItsBottom()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            // the 6 depths 2000 mm apart from 10 m: 5 m a page gives 2 pages of each depth-paged kind
+            ctrl.setHstDepthAmend(new ylHstCOperate.CDepthAmend { gapAmend = 2000, depthAmendVal = 10 });
+            Setup(ctrl, dlg => Ctl<ComboBox>(dlg, "cbViewStyle").SelectedIndex = 1);
+
+            List<Bitmap> pages = MenuPreview(ctrl);
+            Assert.Equal(2 + 2 + 2 + 1, pages.Count);
+            // the second velocity page, 5-10 m, holds the coloured curves of 6, 8 and 10 m
+            Assert.True(HasInk(pages[1], c => c.GetSaturation() > 0.5f));
+        }
+
+        [Fact]
+        public void SummaryDensityAndPoissonColumnsShowTheirOwnValues()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            Setup(ctrl, dlg => Ctl<CheckBox>(dlg, "chkExportVHistogram").Checked = Ctl<CheckBox>(dlg, "chkExportWaveList").Checked = Ctl<CheckBox>(dlg, "chkExportSrcTable").Checked = false);
+            YLHstControl.ylHstDs.CHstResultSoilLayer layer = new YLHstControl.ylHstDs.CHstResultSoilLayer { endDepth = 2, capacity = 2.4f, poissonRatio = 0.31f };
+            ctrl.m_hstData.hstResultSoilLayer.Add(layer);
+            ylHstCConfig.COutputWigetProperties output = ctrl.m_localCfg.OutputWigetProperties;
+
+            // with density alone another Poisson ratio leaves the page as it is, and the other way round
+            foreach (ylHstCConfig.COutputWigetProperties.eCalMode mode in new[] { ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1, ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode2 })
+                foreach (bool density in new[] { true, false })
+                {
+                    output.calMode = mode;
+                    output.eShowCapacity1 = output.eShowCapacity2 = density;
+                    output.eShowSSpeed = output.eShowPoissonRatio = !density;
+                    Bitmap before = MenuPreview(ctrl).Single();
+                    layer.poissonRatio += density ? 1 : 0;
+                    layer.capacity += density ? 0 : 1;
+                    Assert.True(SamePixels(before, MenuPreview(ctrl).Single()), mode + (density ? " density" : " Poisson ratio"));
+                }
+        }
+
+        [Fact]
+        public void PreviewWheelLeavesThePagesAsTheyAre()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+
+            List<Bitmap> pages = MenuPreview(ctrl);
+            List<Bitmap> wheeled = MenuPreview(ctrl, new MouseEventArgs(MouseButtons.None, 0, 100, 100, -120));
+            Assert.Equal(pages.Count, wheeled.Count);
+            for (int i = 0; i < pages.Count; i++)
+                Assert.True(SamePixels(pages[i], wheeled[i]), Kinds[i]);
         }
 
         [Fact]
@@ -294,6 +363,41 @@ namespace ZenroRia.Tests
             finally
             {
                 Directory.Delete(dir, true);   // 40 MB a bitmap
+            }
+        }
+
+        [Fact]
+        public void BitmapHeaderAndBindingLineStandWhereThePrintedPageHasThem()
+        {
+            string file = TestData.CopyP1();
+            ylHstCCtrl ctrl = new ylHstCCtrl(file);
+            Setup(ctrl, dlg =>
+            {
+                Ctl<CheckBox>(dlg, "cbPrintHeader").Checked = true;
+                Ctl<TextBox>(dlg, "txtHeaderData").Text = "ZK1";
+                Ctl<ComboBox>(dlg, "cbHeaderSize").SelectedIndex = 0;
+                Ctl<ComboBox>(dlg, "cbHeaderLocation").SelectedIndex = 0;
+                Ctl<CheckBox>(dlg, "chkBindingLine").Checked = true;
+                Ctl<ComboBox>(dlg, "cbBindingLocation").SelectedIndex = 0;
+                Ctl<ComboBox>(dlg, "cbBindingStyle").SelectedIndex = 0;
+                Ctl<CheckBox>(dlg, "chkExportWaveList").Checked = Ctl<CheckBox>(dlg, "chkExportSummaryTable").Checked = Ctl<CheckBox>(dlg, "chkExportSrcTable").Checked = false;
+            });
+            string name = Path.Combine(Path.GetDirectoryName(file), "P1");
+            try
+            {
+                // the binding line is the leftmost ink, the header the topmost
+                Point printed = FirstInk(MenuPreview(ctrl).Single());
+                Assert.Empty(Modal(() => Assert.True(new evteVanHstReport(SavedLayout(), ref ctrl).ExportPicMode1(name))));
+                using (Bitmap bmp = new Bitmap(name + Kinds[0] + "-1.bmp"))
+                {
+                    Point drawn = FirstInk(bmp);
+                    Assert.InRange(drawn.X / 4, printed.X - 1, printed.X + 1);
+                    Assert.InRange(drawn.Y / 4, printed.Y - 1, printed.Y + 1);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(file), true);
             }
         }
 
