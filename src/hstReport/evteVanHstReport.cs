@@ -329,7 +329,7 @@ namespace ZenroRia.hstReport
             }
             // If one page would cover at least the section depth, paging is dropped and the whole
             // pile goes on one page. For example, 20 m per page on a 15 m pile gives 0.
-            if (meterPerPage >= this._ctrl.m_sectData[sectIndex].sourStartDepth) //每页显示深度不小于桩长则为整桩显示
+            if (meterPerPage >= this._ctrl.m_sectData[sectIndex].destStartDepth) //每页显示深度不小于桩长则为整桩显示
                 meterPerPage = 0;
             return meterPerPage;
         }
@@ -343,8 +343,8 @@ namespace ZenroRia.hstReport
             int iRet = 1;
             if (this.getMperPage(this.LayoutArgs, 0) > 0)//第一节
             {
-                iRet = Convert.ToInt32(this._ctrl.m_sectData[0].sourStartDepth) / this.getMperPage(this.LayoutArgs, 0);
-                if (this._ctrl.m_sectData[0].sourStartDepth > iRet * this.getMperPage(this.LayoutArgs, 0))
+                iRet = Convert.ToInt32(this._ctrl.m_sectData[0].destStartDepth) / this.getMperPage(this.LayoutArgs, 0);
+                if (this._ctrl.m_sectData[0].destStartDepth > iRet * this.getMperPage(this.LayoutArgs, 0))
                 {
                     ++iRet;
                 }
@@ -362,7 +362,7 @@ namespace ZenroRia.hstReport
             pageCount = 0;
             this.dataSeq.Clear();
             //计算桩长
-            int nSampleCnt = (int)Math.Ceiling(this._ctrl.m_sectData[0].sourStartDepth / (this._ctrl.m_JobSetting.move / 1000F));//采样点方法 这样处理有风险 深度与采样点不是线性关系
+            int nSampleCnt = (int)Math.Ceiling(this._ctrl.m_sectData[0].destStartDepth / (this._ctrl.m_JobSetting.move / 1000F));//采样点方法 这样处理有风险 深度与采样点不是线性关系
 
             // Page kinds are appended in a fixed order (histogram, wave list, summary, raw table).
             // PrintPage and the exports follow dataSeq, so this order is the printed order.
@@ -1186,8 +1186,9 @@ namespace ZenroRia.hstReport
                     if (waveStart_Y_Temp > (waveStart_Y + waveHeightRemain))//波形绘制超出框体下方 退出
                         break;
                     // A negative index means no sample at this depth, and a flat line is drawn
-                    // instead.
-                    int sampleCnt = this._ctrl.depthTransToIdx(_offsetY);//深度转换到采样点索引
+                    // instead. A depth more than half a step below the deepest point has none
+                    // (depthTransToIdx would snap it onto that point).
+                    int sampleCnt = _offsetY - hstData.sectData[0].destStartDepth > depthStep / 2 ? -1 : this._ctrl.depthTransToIdx(_offsetY);//深度转换到采样点索引
                     if (sampleCnt >= 0)
                     {
                         YLHstControl.ylHstDs.CPstPointData pData = hstData.sectData[ch].points[sampleCnt];
@@ -2105,7 +2106,7 @@ namespace ZenroRia.hstReport
                 float move = hstData.config.jobSetting.move;//mm
 
                 float _depth = _ctrl.getTheoreticTopDepth(0);
-                float _bg_n = hstData.sectData[0].sourStartDepth;
+                float _bg_n = hstData.sectData[0].destStartDepth;
                 float _depth_n = _depth;
 
                 int rowCnt = 1;

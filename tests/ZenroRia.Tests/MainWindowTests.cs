@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using YLHstControl;
@@ -181,9 +180,7 @@ namespace ZenroRia.Tests
         public void OpensAFileWhoseSourceStartDepthDiffersAndSelectsTheDrawnDepth()
         {
             // the hand-made file with the sections' source start depth at 1.70 m, destination 2.00 m
-            string file = TestData.CopyP1();
-            string info = Encoding.UTF8.GetString(Convert.FromBase64String(File.ReadAllText(file).Substring(7)));
-            File.WriteAllText(file, "c3QeWxw" + Convert.ToBase64String(Encoding.UTF8.GetBytes(info.Replace("<sourStartDepth>2<", "<sourStartDepth>1.7<"))));
+            string file = TestData.CopyP1WithSourceStart("1.7");
             using (lanveVexMainWnd wnd = Open(file))
             {
                 DataGridView grid = Field<DataGridView>(Field(wnd, "DataTable"), "tbDataTable");

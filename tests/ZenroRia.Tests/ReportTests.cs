@@ -261,6 +261,31 @@ namespace ZenroRia.Tests
         }
 
         [Fact]
+        public void WaveListPagesReachTheDestinationBottomAndDrawNoTraceBelowIt()
+        {
+            // the 6 depths from 5.20 m up to 3.95 m, the source's from 4.90 m; 5 m a page, the wave list alone
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1WithSourceStart("1.7"));
+            ctrl.setHstDepthAmend(new ylHstCOperate.CDepthAmend { gapAmend = 250, depthAmendVal = 5.2f });
+            Setup(ctrl, dlg =>
+            {
+                Ctl<ComboBox>(dlg, "cbViewStyle").SelectedIndex = 1;
+                Ctl<CheckBox>(dlg, "chkExportVHistogram").Checked = Ctl<CheckBox>(dlg, "chkExportSummaryTable").Checked = Ctl<CheckBox>(dlg, "chkExportSrcTable").Checked = false;
+            });
+
+            List<Bitmap> pages = MenuPreview(ctrl);
+            Assert.Equal(2, pages.Count);
+            Bitmap before = pages[1];
+            // the deepest trace turned over: the 5-10 m page shows 5.20 m in its 5.25 m row, and nothing from 5.50 m down
+            foreach (YLHstControl.ylHstDs.ylHstSectDataStructure sect in ctrl.m_sectData)
+                for (int i = 0; i < sect.points[0].data.Count; i++)
+                    sect.points[0].data[i] = -sect.points[0].data[i];
+            Bitmap after = MenuPreview(ctrl)[1];
+            Assert.False(SamePixels(before, after));
+            Rectangle lower = new Rectangle(0, before.Height / 2, before.Width, before.Height / 2);
+            Assert.True(SamePixels(before.Clone(lower, before.PixelFormat), after.Clone(lower, after.PixelFormat)));
+        }
+
+        [Fact]
         public void SummaryDensityAndPoissonColumnsShowTheirOwnValues()
         {
             ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
@@ -404,7 +429,8 @@ namespace ZenroRia.Tests
         [Fact]
         public void ExcelExportHoldsTheDepthsAndVelocities()
         {
-            string file = TestData.CopyP1();
+            // the rows follow the destination start depth, 2.00 m, not the source's 1.70 m
+            string file = TestData.CopyP1WithSourceStart("1.7");
             ylHstCCtrl ctrl = new ylHstCCtrl(file);
             Setup(ctrl, dlg => { });
             string xls = Path.ChangeExtension(file, ".xls");

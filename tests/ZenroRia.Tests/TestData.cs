@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 
 namespace ZenroRia.Tests
 {
@@ -20,6 +21,16 @@ namespace ZenroRia.Tests
                 File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             }
             return Path.Combine(dir, "P1.HST");
+        }
+
+        // The hand-made file with the sections' source start depth at the given depth; the
+        // destination start depth stays 2.00 m.
+        public static string CopyP1WithSourceStart(string depth)
+        {
+            string file = CopyP1();
+            string info = Encoding.UTF8.GetString(Convert.FromBase64String(File.ReadAllText(file).Substring(7)));
+            File.WriteAllText(file, "c3QeWxw" + Convert.ToBase64String(Encoding.UTF8.GetBytes(info.Replace("<sourStartDepth>2<", "<sourStartDepth>" + depth + "<"))));
+            return file;
         }
     }
 }
