@@ -140,12 +140,12 @@ namespace YLHstControl
 					curFileType = ylHstDs.FileType.FILE_HST_REVIEW;
 				}
 
-				curFileName = Path.GetFullPath(fileName);
+				curFileName = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), Path.GetFileNameWithoutExtension(fileName));
 			}
             // The XML is written before the waveform file. The waveform path is derived from
-            // curFileName with its extension replaced.
+            // the saved file's name with its extension replaced.
             bool result = savePstInfoFile(fileName);
-            savePointData(curFileName);
+            savePointData(Path.GetFullPath(fileName));
 
 			return result;
         }
@@ -249,7 +249,7 @@ namespace YLHstControl
 
         public float getTime(int sectIdx,int depthIdx,int pointIdx=-1)
         {
-            if ((sectIdx < 0) || (sectIdx > m_sectData.Count) || (depthIdx< 0) || (depthIdx > m_sectData[0].points.Count))
+            if ((sectIdx < 0) || (sectIdx >= m_sectData.Count) || (depthIdx< 0) || (depthIdx >= m_sectData[sectIdx].points.Count))
 			{
 				return 0;
 			}
@@ -265,7 +265,7 @@ namespace YLHstControl
 
         public int getTimeIdx(int sectIdx,int depthIdx,float time)
 		{
-			if ((sectIdx < 0) || (sectIdx > m_sectData.Count) || (depthIdx < 0) || (depthIdx > m_sectData[0].points.Count))
+			if ((sectIdx < 0) || (sectIdx >= m_sectData.Count) || (depthIdx < 0) || (depthIdx >= m_sectData[sectIdx].points.Count))
 			{
 				return 0;
 			}
@@ -291,7 +291,7 @@ namespace YLHstControl
 
 		public float getVelocity(int sectIdx,int depthIdx,int pointIdx =-1)
         {
-            if ((sectIdx < 0) || (sectIdx > m_sectData.Count) || (depthIdx < 0) || (depthIdx > _hstData.sectData[0].points.Count))
+            if ((sectIdx < 0) || (sectIdx >= m_sectData.Count) || (depthIdx < 0) || (depthIdx >= _hstData.sectData[sectIdx].points.Count))
 			{
 				return 0;
 			}
@@ -427,7 +427,7 @@ namespace YLHstControl
 
         public float getDiffT(int pointIdx)
         {
-            if ((pointIdx < 0) || (pointIdx >= m_sectData[0].points.Count))
+            if ((pointIdx < 0) || (m_sectData.Count < 2) || (pointIdx >= m_sectData[0].points.Count) || (pointIdx >= m_sectData[1].points.Count))
             {
                 return 0;
             }
@@ -438,7 +438,7 @@ namespace YLHstControl
 
         public float getDiffL(int pointIdx)
         {
-            if ((pointIdx < 0) || (pointIdx >= m_sectData[0].points.Count))
+            if ((pointIdx < 0) || (m_sectData.Count < 2) || (pointIdx >= m_sectData[0].points.Count) || (pointIdx >= m_sectData[1].points.Count))
             {
                 return 0;
             }
@@ -951,6 +951,9 @@ namespace YLHstControl
                         break;
                     case "pileD":
                         float.TryParse(n.InnerText.Trim(), out result.pileD);
+                        break;
+                    case "pileD2":
+                        float.TryParse(n.InnerText.Trim(), out result.pileD2);
                         break;
                     case "pileShape":
                         int.TryParse(n.InnerText.Trim(), out result.pileShape);
@@ -1648,6 +1651,7 @@ namespace YLHstControl
             // exception escapes through loadData to the constructor.
             if (fs.Read(data, 0, samLen * 4) != samLen * 4)
             {
+                fs.Close();
                 throw new System.ArgumentException("数据文件异常", "NULL");
             }
 

@@ -55,6 +55,7 @@ namespace ZenroRia.Tests
             CPstJobParam job = ctrl.m_JobSetting.Clone<CPstJobParam>();
             job.jobInfo.prjName = "Saved";
             job.pileInfo.orificeHeight = 1.5f;
+            job.pileInfo.pileD2 = 0.8f;
             ctrl.setHstJobParam(job);
             string hss = Path.ChangeExtension(file, ".HSS");
 
@@ -66,10 +67,35 @@ namespace ZenroRia.Tests
             ylHstCCtrl reopened = new ylHstCCtrl(hss);
             Assert.Equal("Saved", reopened.m_JobSetting.jobInfo.prjName);
             Assert.Equal(1.5f, reopened.m_JobSetting.pileInfo.orificeHeight);
+            Assert.Equal(0.8f, reopened.m_JobSetting.pileInfo.pileD2);
             Assert.Equal("HST", reopened.m_config.fileInfo.fileType);
             Assert.Equal(20, reopened.m_sectData[0].points[1].TimeIndex);
             Assert.Equal(Wave(ctrl, 1, 5), Wave(reopened, 1, 5));
             Assert.Equal(ctrl.getVelocity(1, 3), reopened.getVelocity(1, 3));
+
+            // saved again with no name: under the review file that is now current
+            ctrl.setFirstTime(0, 1, 22);
+            Assert.True(ctrl.saveFile());
+            Assert.Equal(22, new ylHstCCtrl(hss).m_sectData[0].points[1].TimeIndex);
+        }
+
+        [Fact]
+        public void TimesAndDifferencesOutsideASectionAreZero()
+        {
+            ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
+            Assert.Equal(0f, ctrl.getTime(0, 6));
+            Assert.Equal(0, ctrl.getTimeIdx(2, 0, 50f));
+
+            // section 1 one depth shorter than section 0
+            ctrl.m_sectData[1].points.RemoveAt(5);
+            Assert.Equal(0f, ctrl.getTime(1, 5));
+            Assert.Equal(0f, ctrl.getDiffTime(5));
+            Assert.Equal(0f, ctrl.getDiffLength(5));
+
+            // a single section
+            ctrl.m_sectData.RemoveAt(1);
+            Assert.Equal(0f, ctrl.getDiffTime(0));
+            Assert.Equal(0f, ctrl.getDiffLength(0));
         }
 
         [Fact]
