@@ -59,7 +59,7 @@ namespace ZenroRia
                 resources.ApplyResources(control, ms.Name);
                 if (ms.Items.Count > 0)
                     foreach (var item in ms.Items)
-                        AppLang((ToolStripMenuItem)item, resources);
+                        AppLang(item as ToolStripMenuItem, resources);
             }
             ToolStrip strip = control as ToolStrip;
             if (strip != null)
@@ -115,7 +115,7 @@ namespace ZenroRia
                 resources.ApplyResources(control, ms.Name);
                 if (ms.Items.Count > 0)
                     foreach (var item in ms.Items)
-                        AppLang((ToolStripMenuItem)item, resources);
+                        AppLang(item as ToolStripMenuItem, resources);
             }
 
             FieldInfo[] fields2 = control.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic);

@@ -757,7 +757,7 @@ namespace ZenroRia
             try
             {
                 // A null result means the version information could not be fetched and shows a
-                // message. Exceptions end the check silently.
+                // message, and so does an exception.
                 SoftVersion newSoftVer = ServiceAPI.GetNewestVersion();
 
                 if (newSoftVer != null)
@@ -780,6 +780,7 @@ namespace ZenroRia
             }
             catch (Exception ex)
             {
+                MessageBox.Show(Properties.Resources.String113);
             }
         }
 

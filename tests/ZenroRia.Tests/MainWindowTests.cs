@@ -32,7 +32,8 @@ namespace ZenroRia.Tests
         [Fact]
         public void OpensTheFileGivenOnTheCommandLine()
         {
-            string file = TestData.CopyP1();
+            string earlier = TestData.CopyP1(), file = TestData.CopyP1();
+            Open(earlier).Dispose();
             using (lanveVexMainWnd wnd = Open(file))
             {
                 Assert.EndsWith("P1.HST", wnd.Text);
@@ -42,6 +43,7 @@ namespace ZenroRia.Tests
                 Assert.Equal(300f, float.Parse(Text(wnd, "tbL0")));
                 Assert.Equal(500f, float.Parse(Text(wnd, "tbL1")));
                 Assert.Contains(Field<ToolStripMenuItem>(wnd, "tsmRecentFiles").DropDownItems.Cast<ToolStripItem>(), i => i.Text == file);
+                Assert.Contains(Field<ToolStripMenuItem>(wnd, "tsmRecentFiles").DropDownItems.Cast<ToolStripItem>(), i => i.Text == earlier);
             }
         }
 
