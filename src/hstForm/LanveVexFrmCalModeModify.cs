@@ -158,7 +158,7 @@ namespace ZenroRia.hstForm
             {
                 if (cbMode2.Checked)
                 {
-                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1;
+                    param.outputMode = ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode2;
                 }
                 else
                 {

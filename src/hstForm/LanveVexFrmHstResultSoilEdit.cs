@@ -185,9 +185,9 @@ namespace ZenroRia.hstForm
                 this.txtEndDepth.Text = curEndDepth.ToString();
                 return;
             }
-            // The boundary may not pass the next layer's end, or that layer would get a negative
+            // The boundary may not reach the next layer's end, or that layer would get no
             // thickness.
-            if (f > soils[curSoilIdx + 1].endDepth)
+            if (f >= soils[curSoilIdx + 1].endDepth)
             {
                 MessageBox.Show("分层结束深度不能超过原分层结束深度！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.txtEndDepth.Text = curEndDepth.ToString();

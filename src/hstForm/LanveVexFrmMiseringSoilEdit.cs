@@ -103,8 +103,10 @@ namespace ZenroRia.hstForm
                     }
                 }
                 // A filename not found in the list leaves the index at -1, which clears the
-                // selection.
+                // selection and the picture.
                 this.cbSketchList.SelectedIndex = soilSketchIdx;
+                if (soilSketchIdx < 0)
+                    this.picSketch.Image = null;
             }
             else
             {
@@ -232,7 +234,7 @@ namespace ZenroRia.hstForm
             }
             // The new end must lie above the next layer's end and below this layer's start, so
             // both layers keep their order.
-            if (newEndDepth > soils[this.curSoilIdx+1].endDepth)
+            if (newEndDepth >= soils[this.curSoilIdx+1].endDepth)
             {
                 System.Windows.Forms.MessageBox.Show("分层结束深度不能超过原分层结束深度！", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);                
                 txtEndDepth.Text = this.curEndDepth.ToString();

@@ -30,8 +30,8 @@ namespace ZenroRia.hstForm
             InitializeComponent();
 
             using (System.Windows.Forms.Panel p1 = new System.Windows.Forms.Panel())
+            using (Graphics g = Graphics.FromHwnd(p1.Handle))
             {
-                Graphics g = Graphics.FromHwnd(p1.Handle);
                 // Pixels per millimetre on this screen: DpiY / 25.4, so 96 DPI gives about 3.78.
                 // Stored margins are divided by it for display, so a stored 75.6 shows as 20.
                 ratio = (float)g.DpiY * 10.0f / 254.0f;

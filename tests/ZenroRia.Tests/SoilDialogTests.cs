@@ -140,7 +140,7 @@ namespace ZenroRia.Tests
         }
 
         [Fact]
-        public void CalModeRockSpeedAndDensityTypedOnOneTabStayWhenTheOtherTabsBoxIsLeft()
+        public void CalModeValuesTypedInOneBoxStayWhenItsPartnerBoxIsLeft()
         {
             ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
             Click(new LanveVexFrmHstResultSoilEdit(ref ctrl), "btnOK_Click");
@@ -156,6 +156,9 @@ namespace ZenroRia.Tests
             Leave(f, "txtRockSpeed1");
             Leave(f, "txtCapacity1");
             Assert.Equal(new[] { 6f, 2.4f }, new[] { ctrl.m_hstData.hstResultSoilLayer[0].rockSpeed, ctrl.m_hstData.hstResultSoilLayer[0].capacity });
+            Type(f, "txtSSpeed", "2");
+            Leave(f, "txtPoissonRatio");
+            Assert.Equal(2f, ctrl.m_hstData.hstResultSoilLayer[0].sSpeed, 1);
         }
 
         static CHstResultSoilLayer Layer(LanveVexFrmHstResultSoilEdit f)
