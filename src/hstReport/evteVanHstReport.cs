@@ -2305,6 +2305,7 @@ namespace ZenroRia.hstReport
                 myEncoderParameters.Param[0] = myEncoderParameter;
 
                 img.Save(fileName + headerTextSuffix +  "-" + System.Convert.ToString(pg + 1) + ".bmp", myImageCodecInfo, myEncoderParameters);
+                graph.Dispose();
                 img.Dispose();
                 this.zoomRatio = 1;
 

@@ -11,7 +11,8 @@ namespace ZenroRia.hstReport
             base.OnPaint(e);
             // Inset 3 px at the top and bottom, so the frame height is Height - 6. It is drawn
             // after the base paint so it lies over the background.
-            e.Graphics.DrawRectangle(new System.Drawing.Pen(borderColor), 0, 3, this.Width - 1, this.Height - 6);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(borderColor))
+                e.Graphics.DrawRectangle(pen, 0, 3, this.Width - 1, this.Height - 6);
         }
 
         public System.Drawing.Color BorderColor
