@@ -109,6 +109,7 @@ namespace ZenroRia.hstWave
                 graph.DrawLine(penAxis, nLeft, mouseY, nLeft + nWidth, mouseY);
                 graph.DrawLine(penAxis, mouseX, nTop, mouseX, nHeight + nTop);
             }
+            penAxis.Dispose();
 
         }
 
@@ -257,6 +258,7 @@ namespace ZenroRia.hstWave
             _mouseY = 0;
 
             _ctrl.UpdateCrossInfo(new ylHstCCtrl.updateCrossInfoEventArgs(_ctrl, _ctrl.curSelectDepth));
+            Invalidate();
         }
 
         private void contextMenuStrip1_Opened(object sender, EventArgs e)

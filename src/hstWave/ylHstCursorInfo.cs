@@ -37,7 +37,7 @@ namespace ZenroRia.hstWave
         private void ylHstCursorInfo_Paint(object sender, PaintEventArgs e)
         {
             // info is set only once init has run with data, so nothing is drawn before that.
-            if (_ctrl == null || _ctrl.m_hasData == false) return;
+            if (_ctrl == null || _ctrl.m_hasData == false || info == null) return;
             int w = this.Width;
             int h = this.Height;
             float x = 0;        // 作画原点坐标x
@@ -70,6 +70,10 @@ namespace ZenroRia.hstWave
             g.DrawString(string.Format(Resources.String10 + ":{0:N1}μs", info.diffT), font, black, rectangle, format);
             rectangle.X += LW;
             g.DrawString(string.Format(Resources.String11 + ":{0:N0}mm", info.diffL), font, black, rectangle, format);
+            black.Dispose();
+            format.Dispose();
+            font.Dispose();
+            font2.Dispose();
         }
 
         /// <summary>

@@ -296,7 +296,7 @@ namespace ZenroRia.hstWave
                 {
                     tbDataTable.Rows[index].Selected = true;
                     if (index - tbDataTable.FirstDisplayedScrollingRowIndex > tbDataTable.Height / tbDataTable.Rows[0].Height - 1)
-                        tbDataTable.FirstDisplayedScrollingRowIndex = index - tbDataTable.Height / tbDataTable.Rows[0].Height;
+                        tbDataTable.FirstDisplayedScrollingRowIndex = index - tbDataTable.Height / tbDataTable.Rows[0].Height + 2;
                     else if (tbDataTable.FirstDisplayedScrollingRowIndex > index)
                         tbDataTable.FirstDisplayedScrollingRowIndex = index;
                 }

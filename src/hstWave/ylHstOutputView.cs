@@ -228,7 +228,7 @@ namespace ZenroRia.hstWave
                 newvalue = Math.Min(vbScroll.Maximum - vbScroll.LargeChange + 1, newvalue);
                 vbScroll.Value = newvalue;
             }            
-            this._moveDepth = vbScroll.Value * _ctrl.m_JobSetting.move/1000f;
+            this._moveDepth = _ctrl.formatDepth(vbScroll.Value * _ctrl.m_JobSetting.move / 1000f + _ctrl.getTheoreticTopDepth(0), 0);
             this.Refresh();
         }
 
@@ -299,7 +299,8 @@ namespace ZenroRia.hstWave
             float width = rect.Width;
             float height = rect.Height;
             //高亮当前选中土层
-            grap.FillRectangle(new SolidBrush(Color.SandyBrown), getCurSoilRect(0,this._selectSoil[0]));
+            using (SolidBrush selBrush = new SolidBrush(Color.SandyBrown))
+                grap.FillRectangle(selBrush, getCurSoilRect(0,this._selectSoil[0]));
             SolidBrush mySolidBrush = new SolidBrush(Color.Black);
             StringFormat drawFormat = new StringFormat();
             Font drawFont = new Font("宋体", 12);
@@ -383,6 +384,7 @@ namespace ZenroRia.hstWave
                             else
                                 grap.DrawImage(img, strRect.X + 1, strRect.Y + 1 + j * realHeight, strRect.Width - 2, strRect.Height - j * realHeight - 1);
                         }
+                        img.Dispose();
                     }
 
                     strRect.X += strRect.Width;
@@ -392,6 +394,10 @@ namespace ZenroRia.hstWave
                 }
             }
             drawMouseCross(grap, new RectangleF(rect.X, rect.Y + 3 * _rowHeight, rect.Width, rect.Height - 3 * _rowHeight), _mouseX, _mouseY);
+            mySolidBrush.Dispose();
+            drawFormat.Dispose();
+            drawFont.Dispose();
+            drawPen.Dispose();
         }
 
         private void drawWaveResult(Graphics grap, RectangleF rect, float waveHeight)
@@ -402,7 +408,8 @@ namespace ZenroRia.hstWave
             float width = rect.Width;
             float height = rect.Height;
             //高亮当前选中土层
-            grap.FillRectangle(new SolidBrush(Color.WhiteSmoke), getCurSoilRect(1, this._selectSoil[1]));
+            using (SolidBrush selBrush = new SolidBrush(Color.WhiteSmoke))
+                grap.FillRectangle(selBrush, getCurSoilRect(1, this._selectSoil[1]));
             // This matches the column width used in Paint, because this panel is exactly _colCnt -
             // 4 columns wide. The scroll bar narrows only the total width, not colWidth.
             float colWidth = width / (_colCnt - 4);
@@ -741,6 +748,10 @@ namespace ZenroRia.hstWave
                 }
             }
             drawMouseCross(grap, new RectangleF(rect.X, rect.Y + 3 * _rowHeight, rect.Width, rect.Height - 3 * _rowHeight), _mouseX, _mouseY);
+            mySolidBrush.Dispose();
+            drawFormat.Dispose();
+            drawFont.Dispose();
+            drawPen.Dispose();
         }
 
         private void calArgument(Graphics grap)
@@ -807,6 +818,7 @@ namespace ZenroRia.hstWave
             // Only a horizontal line at the cursor depth is drawn, and only inside the body.
             if ((mouseX - x > 0) && (mouseX - x < width) && (mouseY - y > 0) && (mouseY - y < height))
                 graph.DrawLine(p, x, mouseY, x + width, mouseY);
+            p.Dispose();
         }
 
         List<int> pointInWaveRect(Point point)
