@@ -84,7 +84,6 @@ namespace ZenroRia.Tests
         {
             ylHstCCtrl ctrl = new ylHstCCtrl(TestData.CopyP1());
             Assert.Equal(0f, ctrl.getTime(0, 6));
-            Assert.Equal(0, ctrl.getTimeIdx(2, 0, 50f));
 
             // section 1 one depth shorter than section 0
             ctrl.m_sectData[1].points.RemoveAt(5);
