@@ -42,8 +42,9 @@ namespace ZenroRia.Tests
                 Assert.Equal("ZK1", Text(wnd, "tbHoleNo"));
                 Assert.Equal(300f, float.Parse(Text(wnd, "tbL0")));
                 Assert.Equal(500f, float.Parse(Text(wnd, "tbL1")));
-                Assert.Contains(Field<ToolStripMenuItem>(wnd, "tsmRecentFiles").DropDownItems.Cast<ToolStripItem>(), i => i.Text == file);
-                Assert.Contains(Field<ToolStripMenuItem>(wnd, "tsmRecentFiles").DropDownItems.Cast<ToolStripItem>(), i => i.Text == earlier);
+                IEnumerable<ToolStripItem> recent = Field<ToolStripMenuItem>(wnd, "tsmRecentFiles").DropDownItems.Cast<ToolStripItem>();
+                Assert.Contains(recent, i => i.Text == file);
+                Assert.Contains(recent, i => i.Text == earlier);
             }
         }
 
