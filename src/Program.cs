@@ -15,26 +15,24 @@ namespace ZenroRia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string lang = "";
+            string dataFileName = "";
             if(args.Length >0)
             {
-                lang = args[0];
+                dataFileName = args[0];
             }
-            Application.Run(new lanveVexMainWnd(lang));
+            Application.Run(new lanveVexMainWnd(dataFileName));
         }
 
         private static void AppLang(ToolStripMenuItem item, ComponentResourceManager resources)
         {
             if (item == null) return;
             resources.ApplyResources(item, item.Name);
-            // The menu item is cast without a type check, so this walk only reaches
-            // ToolStripMenuItem children; separators and other drop-down items are skipped rather
-            // than localized.
-            ToolStripMenuItem itemm = (ToolStripMenuItem)item;
-            if (itemm.DropDownItems.Count > 0)
-                for(int t=0;t<itemm.DropDownItems.Count;t++)
-                    if (itemm.DropDownItems[t] is ToolStripMenuItem)
-                        AppLang((ToolStripMenuItem)itemm.DropDownItems[t], resources);
+            // This walk only reaches ToolStripMenuItem children; separators and other drop-down
+            // items are skipped rather than localized.
+            if (item.DropDownItems.Count > 0)
+                for(int t=0;t<item.DropDownItems.Count;t++)
+                    if (item.DropDownItems[t] is ToolStripMenuItem)
+                        AppLang((ToolStripMenuItem)item.DropDownItems[t], resources);
         }
         private static void AppLang(Control control, ComponentResourceManager resources)
         {
