@@ -76,20 +76,20 @@ namespace ZenroRia
                 string type_name = field_t.FieldType.Name;
                 if (type_name == "ContextMenuStrip")
                 {
-                    ContextMenuStrip ddi = (ContextMenuStrip)field_t.GetValue(control);
-                    if (ddi != null)
+                    ContextMenuStrip contextMenu = (ContextMenuStrip)field_t.GetValue(control);
+                    if (contextMenu != null)
                     {
-                        for (int x = 0; x < ddi.Items.Count; x++)
-                            if (ddi.Items[x] is ToolStripMenuItem)
-                                AppLang((ToolStripMenuItem)ddi.Items[x], resources);
+                        for (int x = 0; x < contextMenu.Items.Count; x++)
+                            if (contextMenu.Items[x] is ToolStripMenuItem)
+                                AppLang((ToolStripMenuItem)contextMenu.Items[x], resources);
                     }
                 }
             }
             // Each child is localized before the recursion, so its own children are reached only
             // after the parent's texts are in place.
-            foreach (Control contro in control.Controls)
+            foreach (Control child in control.Controls)
             {
-                ListView lv = contro as ListView;
+                ListView lv = child as ListView;
                 if (lv != null)
                 {
                     // Column headers are components, not controls, so they are not reached through
@@ -97,8 +97,8 @@ namespace ZenroRia
                     foreach (ColumnHeader ch in lv.Columns)
                         resources.ApplyResources(ch, ch.Name);
                 }
-                resources.ApplyResources(contro, contro.Name);
-                AppLang(contro, resources);
+                resources.ApplyResources(child, child.Name);
+                AppLang(child, resources);
             }
         }
         /// <summary>
@@ -122,25 +122,25 @@ namespace ZenroRia
                 string type_name = field_t.FieldType.Name;
                 if (type_name == "ContextMenuStrip")
                 {
-                    ContextMenuStrip ddi = (ContextMenuStrip)field_t.GetValue(control);
-                    if (ddi != null)
+                    ContextMenuStrip contextMenu = (ContextMenuStrip)field_t.GetValue(control);
+                    if (contextMenu != null)
                     {
-                        for (int x = 0; x < ddi.Items.Count; x++)
-                            if (ddi.Items[x] is ToolStripMenuItem)
-                                AppLang((ToolStripMenuItem)ddi.Items[x], resources);
+                        for (int x = 0; x < contextMenu.Items.Count; x++)
+                            if (contextMenu.Items[x] is ToolStripMenuItem)
+                                AppLang((ToolStripMenuItem)contextMenu.Items[x], resources);
                     }
                 }
             }
-            foreach (Control contro in control.Controls)
+            foreach (Control child in control.Controls)
             {
-                ListView lv = contro as ListView;
+                ListView lv = child as ListView;
                 if (lv != null)
                 {
                     foreach (ColumnHeader ch in lv.Columns)
                         resources.ApplyResources(ch, ch.Name);
                 }
-                resources.ApplyResources(contro, contro.Name);
-                AppUserCtrlLang(contro, resources);
+                resources.ApplyResources(child, child.Name);
+                AppUserCtrlLang(child, resources);
             }
         }
 
