@@ -1039,7 +1039,7 @@ namespace ZenroRia
 
             // The stored standard is used directly as an index. It must lie within the items of
             // StandardNameList, or SelectedIndex throws.
-            cbStand.SelectedIndex = (int)cfg.jobSetting.standard;
+            cbStand.SelectedIndex = cfg.jobSetting.standard;
 
             // Setting Text on a DropDownList selects the matching item if one exists. This can
             // raise SelectedIndexChanged and so reach modifyScale.
@@ -1661,7 +1661,7 @@ namespace ZenroRia
                     ? SystemInformation.VerticalScrollBarWidth : 0;
 
                 int newWidth;
-                foreach (object s in ((ComboBox)senderComboBox).Items)
+                foreach (object s in senderComboBox.Items)
                 {
                     if (s != null)
                     {
