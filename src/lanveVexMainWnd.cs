@@ -131,8 +131,6 @@ namespace ZenroRia
                     tsmSaveAs_Click(sender, e);
                     return;
             }
-           String fileSuffix =  Path.GetExtension(saveFileDialog1.FileName);
-
             if (_ctrl.saveFile(_ctrl.m_curFileName))
             {
                 this.Text = mainWndText + "   " + Path.GetFileName(_ctrl.m_curFileName);
@@ -1910,8 +1908,6 @@ namespace ZenroRia
 
             Program.SetLang("", this);
 
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(lanveVexMainWnd));
-
             Program.SetUserCtrlLang("", this.DataTable);
             Program.SetUserCtrlLang("", this.DoubleListWave);
             Program.SetUserCtrlLang("", this.OutputView);
@@ -1932,8 +1928,6 @@ namespace ZenroRia
             Hide();
 
             Program.SetLang("en", this);
-
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(lanveVexMainWnd));
 
             Program.SetUserCtrlLang("en", this.DataTable);
             Program.SetUserCtrlLang("en", this.DoubleListWave);
