@@ -475,20 +475,20 @@ namespace ZenroRia
             // layout in reLayoutWaveWidget.
             switch (_ctrl.m_localCfg.PointWigetProperties.iShowStyle)
             {
-                case 0:
+                case (int)FENROZO_SHOW_STYLE.HORIZONTAL_STYLE_HST:
                 default:
                     /// 显示样式为水平  
                     tmsPointWaveStyleHorizontal.Checked = true;
                     tmsPointWaveShowStyleVertical.Checked = false;
                     tmsPointWaveShowStyleMerge.Checked = false;
                     break;
-                case 1:
+                case (int)FENROZO_SHOW_STYLE.VERTICAL_STYLE_HST:
                     /// 显示样式为垂直 
                     tmsPointWaveStyleHorizontal.Checked = false;
                     tmsPointWaveShowStyleVertical.Checked = true;
                     tmsPointWaveShowStyleMerge.Checked = false;
                     break;
-                case 2:
+                case (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST:
                     tmsPointWaveStyleHorizontal.Checked = false;
                     tmsPointWaveShowStyleVertical.Checked = false;
                     tmsPointWaveShowStyleMerge.Checked = true;
@@ -498,12 +498,12 @@ namespace ZenroRia
             /// 波列显示方式
             switch (_ctrl.m_localCfg.ListWigetProperties.iShowStyle)
             {
-                case 0:
+                case (int)FENROZO_SHOW_STYLE.HORIZONTAL_STYLE_HST:
                 default:
                     tmsListWaveStyleHorizontal.Checked = true;
                     tmsListWaveShowStyleVertical.Checked = false;
                     break;
-                case 1:
+                case (int)FENROZO_SHOW_STYLE.VERTICAL_STYLE_HST:
                     tmsListWaveStyleHorizontal.Checked = false;
                     tmsListWaveShowStyleVertical.Checked = true;
                     break;
@@ -511,12 +511,12 @@ namespace ZenroRia
 
             switch (_ctrl.m_localCfg.MainWndProperties.ListWidgetShowMode)
             {
-                case 0:
+                case (int)LanveVexMainWindListWidgetShowMode.CURVEMODE:
                 default:
                     tsmShowListWave.Checked = true;
                     tsmShowDataTable.Checked = false;
                     break;
-                case 1:
+                case (int)LanveVexMainWindListWidgetShowMode.TABLEMODE:
                     tsmShowListWave.Checked = false;
                     tsmShowDataTable.Checked = true;
                     break;
@@ -524,14 +524,14 @@ namespace ZenroRia
 
             switch (_ctrl.m_localCfg.MainWndProperties.MainWndShowMode)
             {
-                case 0:
+                case (int)LanveVexMainWindShowMode.ANALYSISMODE:
                 default:
                     tsmAnalysisMode.Checked = true;
                     tsmOutputMode.Checked = false;
                     tsmShowListWave.Enabled= bEnabled;
                     tsmShowDataTable.Enabled = bEnabled;
                     break;
-                case 1:
+                case (int)LanveVexMainWindShowMode.OUTPUTMODE:
                     tsmAnalysisMode.Checked = false;
                     tsmOutputMode.Checked = true;
                     // "&=" with false forces both items off in output mode, whatever bEnabled is.
