@@ -1259,8 +1259,8 @@ namespace ZenroRia
                 return;
             }
 
-            float pileLen;
-            if (!float.TryParse(tbL0.Text, out pileLen))
+            float spacing;
+            if (!float.TryParse(tbL0.Text, out spacing))
             {
                 MessageBox.Show(Properties.Resources.String94);
                 tbL0.Focus();
@@ -1269,9 +1269,9 @@ namespace ZenroRia
             }
             // The spacing is stored in the job settings first and then passed to setSensorSpace
             // for the same section index, 0 here and 1 in the next method.
-            tmpJobParam.sectInfo[0].pipeSpacing = pileLen;
+            tmpJobParam.sectInfo[0].pipeSpacing = spacing;
             _ctrl.setHstJobParam(tmpJobParam);
-            _ctrl.setSensorSpace(0, pileLen);
+            _ctrl.setSensorSpace(0, spacing);
         }
 
         private void modifySensorSpacing1()
@@ -1284,17 +1284,17 @@ namespace ZenroRia
                 return;
             }
 
-            float pileLen;
-            if (!float.TryParse(tbL1.Text, out pileLen))
+            float spacing;
+            if (!float.TryParse(tbL1.Text, out spacing))
             {
                 MessageBox.Show(Properties.Resources.String95);
                 tbL1.Focus();
                 tbL1.SelectAll();
                 return;
             }
-            tmpJobParam.sectInfo[1].pipeSpacing = pileLen;
+            tmpJobParam.sectInfo[1].pipeSpacing = spacing;
             _ctrl.setHstJobParam(tmpJobParam);
-            _ctrl.setSensorSpace(1, pileLen);
+            _ctrl.setSensorSpace(1, spacing);
         }
 
         private void modifyOpenDate()
