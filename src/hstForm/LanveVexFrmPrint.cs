@@ -34,7 +34,7 @@ namespace ZenroRia.hstForm
             {
                 // Pixels per millimetre on this screen: DpiY / 25.4, so 96 DPI gives about 3.78.
                 // Stored margins are divided by it for display, so a stored 75.6 shows as 20.
-                ratio = (float)g.DpiY * 10.0f / 254.0f;
+                ratio = g.DpiY * 10.0f / 254.0f;
             }
             // The controller must have data and a current file name before any print or export can
             // run.
@@ -172,9 +172,9 @@ namespace ZenroRia.hstForm
             int tTitleSize = Convert.ToInt32(this.cbTitleSize.Text);    //标题字体大小
             int tReportStyle = this.cbTableHeaderStyle.SelectedIndex;       //报表样式 
 
-            // 210 x 297 is the A4 page size in millimetres. The margins are passed as the
-            // millimetre values shown in the controls.
-            evteVanHstReport report = new evteVanHstReport(210, 297, MarginLeft, MarginRight, MarginTop, MarginBottom, tTitleSize, tBodySize, tReportStyle);
+            // The page is A4 in millimetres. The margins are passed as the millimetre values
+            // shown in the controls.
+            evteVanHstReport report = new evteVanHstReport((int)EA4Paper.Width, (int)EA4Paper.Height, MarginLeft, MarginRight, MarginTop, MarginBottom, tTitleSize, tBodySize, tReportStyle);
 
             string tText;
             int tSize;
@@ -545,8 +545,8 @@ namespace ZenroRia.hstForm
         /// <summary>
         /// 打印或者预览
         /// </summary>
-        /// <param name="isPreview"></param>
-        public void PrintFunc(bool isPreview)
+        /// <param name="print"></param>
+        public void PrintFunc(bool print)
         {
             if (_ctrl == null || (!_ctrl.m_hasData))
             {
@@ -562,7 +562,7 @@ namespace ZenroRia.hstForm
             // Like the exports, this builds the report from the layout that updateLayoutFile has
             // just written.
             evteVanHstReport report = new evteVanHstReport(layoutArgs, ref _ctrl);
-            report.Output(isPreview);
+            report.Output(print);
         }
     }
 }
