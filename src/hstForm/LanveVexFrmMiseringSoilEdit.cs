@@ -67,8 +67,7 @@ namespace ZenroRia.hstForm
             
             for (int i=0;i<vs.Count();i++)
             {
-                string s=vs[i];
-                this.cbSketchList.Items.Add(s);
+                this.cbSketchList.Items.Add(vs[i]);
             }
         }
         private void loadSoils()
@@ -95,8 +94,7 @@ namespace ZenroRia.hstForm
                 int soilSketchIdx = -1;
                 for (int i = 0; i < vs.Count(); i++)
                 {
-                    string s = vs[i];
-                    if (ly.sketchFilename == s)
+                    if (ly.sketchFilename == vs[i])
                     {
                         soilSketchIdx = i;
                         break;
@@ -193,10 +191,10 @@ namespace ZenroRia.hstForm
             // Splits at the midpoint truncated to a whole depth, e.g. start 3.5, thick 5 gives 6:
             // new layer 3.5–6, current layer 6–8.5. The thick of at least 2 keeps both parts
             // longer than zero after truncation.
-            int idx = (int)(soils[curSoilIdx].startDepth + soils[curSoilIdx].thick / 2);
+            int mid = (int)(soils[curSoilIdx].startDepth + soils[curSoilIdx].thick / 2);
             CMiseringSoilLayer newLayer = new CMiseringSoilLayer();
             newLayer.startDepth = soils[curSoilIdx].startDepth;
-            newLayer.endDepth= idx;
+            newLayer.endDepth= mid;
             newLayer.thick = newLayer.endDepth - newLayer.startDepth;
             // The new piece is inserted above, so the original layer moves to curSoilIdx + 1 and
             // is the one selected afterwards.
