@@ -1772,7 +1772,7 @@ namespace YLHstControl
                     freqData.Clear();
 
                     //注意计算采样频率与波形索引的统一关系
-                    lanveVexCAlgorithm.GetSpectrumData(sect.points[k].data, ref sect.points[k].freqData, (float)sect.points[k].interval, 1);
+                    lanveVexCAlgorithm.GetSpectrumData(sect.points[k].data, ref sect.points[k].freqData, sect.points[k].interval, 1);
 
                     sect.points[k].freqIndex = 0;
 
