@@ -13,7 +13,7 @@ namespace YLHstControl
         private ylHstCCtrl _parent;
         private String _fileName;
         private ylHstDs.ylHstFileDataStructure _hstData;
-        private int _fileType = 0;
+        private int _fileType = ylHstDs.FileType.FILE_HST_DB;
 
         public ylHstCData(String fileName,object parent=null)
         {
