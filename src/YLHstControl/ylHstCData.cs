@@ -1865,9 +1865,9 @@ namespace YLHstControl
 
                 System.IO.File.Delete(tempStrFilename);
 
-                string sttst = System.Convert.ToBase64String(bts);
-                sttst = "c3QeWxw" + sttst;
-                System.IO.File.WriteAllText(filename, sttst);
+                string base64Text = System.Convert.ToBase64String(bts);
+                base64Text = "c3QeWxw" + base64Text;
+                System.IO.File.WriteAllText(filename, base64Text);
             }
             else
             {
