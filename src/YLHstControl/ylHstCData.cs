@@ -218,15 +218,15 @@ namespace YLHstControl
             return 0;
         }
 
-        public static float getTime(ylHstDs.CPstPointData depthData,int depthIdx)//level depth's point's time.
+        public static float getTime(ylHstDs.CPstPointData depthData,int dataIndex)//level depth's point's time.
         { 
-            if((depthIdx <0) || (depthIdx >= depthData.data.Count))
+            if((dataIndex <0) || (dataIndex >= depthData.data.Count))
             {
                 return 0;
             }
 
             // time = delay + interval*index. For example, 10 + 0.5*40 = 30.
-            float time = depthData.delay + depthData.interval * depthIdx;
+            float time = depthData.delay + depthData.interval * dataIndex;
             // Non-positive times are raised to a tiny positive value so that velocity =
             // pipeSpacing/time never divides by zero.
             if (time <= 0) time = 0.00001F;
