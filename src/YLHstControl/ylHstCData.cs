@@ -1441,11 +1441,11 @@ namespace YLHstControl
             return true;
         }
 
-        private bool analyseStandardJudge(XmlNode PointData)
+        private bool analyseStandardJudge(XmlNode stdJudgeNode)
         {
             int sectNum = _hstData.sectData.Count - 1;
-            ylHstDs.CPstStandardJudge point = _hstData.sectData[sectNum].StandardJudge;
-            foreach (XmlNode n in PointData.ChildNodes)
+            ylHstDs.CPstStandardJudge stdJudge = _hstData.sectData[sectNum].StandardJudge;
+            foreach (XmlNode n in stdJudgeNode.ChildNodes)
             {
                 int enable = 0;
                 switch (n.Name)
@@ -1454,69 +1454,69 @@ namespace YLHstControl
                         int.TryParse(n.InnerText.Trim(), out enable);
                         if (enable == 0)
                         {
-                            point.isManualVC = false;
+                            stdJudge.isManualVC = false;
                         }
                         else
                         {
-                            point.isManualVC = true;
+                            stdJudge.isManualVC = true;
                         }
                         break;
                     case "standradVC":
-                        float.TryParse(n.InnerText.Trim(), out point.standradVC);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.standradVC);
                         break;
                     case "manualVC":
-                        float.TryParse(n.InnerText.Trim(), out point.manualVC);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.manualVC);
                         break;
                     case "isManualAC":
                         int.TryParse(n.InnerText.Trim(), out enable);
                         if (enable == 0)
                         {
-                            point.isManualAC = false;
+                            stdJudge.isManualAC = false;
                         }
                         else
                         {
-                            point.isManualAC = true;
+                            stdJudge.isManualAC = true;
                         }
                         break;
                     case "standradAC":
-                        float.TryParse(n.InnerText.Trim(), out point.standradAC);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.standradAC);
                         break;
                     case "manualAC":
-                        float.TryParse(n.InnerText.Trim(), out point.manualAC);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.manualAC);
                         break;
                     case "isManualPSD":
                         int.TryParse(n.InnerText.Trim(), out enable);
                         if (enable == 0)
                         {
-                            point.isManualPSD = false;
+                            stdJudge.isManualPSD = false;
                         }
                         else
                         {
-                            point.isManualPSD = true;
+                            stdJudge.isManualPSD = true;
                         }
                         break;
                     case "standradPSD":
-                        float.TryParse(n.InnerText.Trim(), out point.standradPSD);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.standradPSD);
                         break;
                     case "manualPSD":
-                        float.TryParse(n.InnerText.Trim(), out point.manualPSD);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.manualPSD);
                         break;
                     case "isManualHF":
                         int.TryParse(n.InnerText.Trim(), out enable);
                         if (enable == 0)
                         {
-                            point.isManualHF = false;
+                            stdJudge.isManualHF = false;
                         }
                         else
                         {
-                            point.isManualHF = true;
+                            stdJudge.isManualHF = true;
                         }
                         break;
                     case "standradHF":
-                        float.TryParse(n.InnerText.Trim(), out point.standradHF);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.standradHF);
                         break;
                     case "manualHF":
-                        float.TryParse(n.InnerText.Trim(), out point.manualHF);
+                        float.TryParse(n.InnerText.Trim(), out stdJudge.manualHF);
                         break;
                     default:
                         break;
@@ -2652,12 +2652,12 @@ namespace YLHstControl
         {
             XmlElement stdJudgeElem;
             XmlElement elem;
-            ylHstDs.CPstStandardJudge point = _hstData.sectData[sectIdx].StandardJudge;
+            ylHstDs.CPstStandardJudge stdJudge = _hstData.sectData[sectIdx].StandardJudge;
 
             stdJudgeElem = doc.CreateElement("StandardJudge");
             elem = doc.CreateElement("isManualVC");
             {
-                if (point.isManualVC)
+                if (stdJudge.isManualVC)
                 {
                     elem.InnerText = "1";
                 }
@@ -2670,19 +2670,19 @@ namespace YLHstControl
 
             elem = doc.CreateElement("standradVC");
             {
-                elem.InnerText = point.standradVC.ToString();
+                elem.InnerText = stdJudge.standradVC.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("manualVC");
             {
-                elem.InnerText = point.manualVC.ToString();
+                elem.InnerText = stdJudge.manualVC.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("isManualAC");
             {
-                if (point.isManualAC)
+                if (stdJudge.isManualAC)
                 {
                     elem.InnerText = "1";
                 }
@@ -2695,19 +2695,19 @@ namespace YLHstControl
 
             elem = doc.CreateElement("standradAC");
             {
-                elem.InnerText = point.standradAC.ToString();
+                elem.InnerText = stdJudge.standradAC.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("manualAC");
             {
-                elem.InnerText = point.manualAC.ToString();
+                elem.InnerText = stdJudge.manualAC.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("isManualPSD");
             {
-                if (point.isManualPSD)
+                if (stdJudge.isManualPSD)
                 {
                     elem.InnerText = "1";
                 }
@@ -2720,19 +2720,19 @@ namespace YLHstControl
 
             elem = doc.CreateElement("standradPSD");
             {
-                elem.InnerText = point.standradPSD.ToString();
+                elem.InnerText = stdJudge.standradPSD.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("manualPSD");
             {
-                elem.InnerText = point.manualPSD.ToString();
+                elem.InnerText = stdJudge.manualPSD.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("isManualHF");
             {
-                if (point.isManualHF)
+                if (stdJudge.isManualHF)
                 {
                     elem.InnerText = "1";
                 }
@@ -2745,13 +2745,13 @@ namespace YLHstControl
 
             elem = doc.CreateElement("standradHF");
             {
-                elem.InnerText = point.standradHF.ToString();
+                elem.InnerText = stdJudge.standradHF.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
             elem = doc.CreateElement("manualHF");
             {
-                elem.InnerText = point.manualHF.ToString();
+                elem.InnerText = stdJudge.manualHF.ToString();
             }
             stdJudgeElem.AppendChild(elem);
 
