@@ -1072,7 +1072,7 @@ namespace YLHstControl
                 case 1:
                     {
                         // Depth counts come from section 0, as in the other loops here.
-                        for (int k = (int)this.m_sectData[0].points.Count, j = 0; j < k; j++)
+                        for (int k = this.m_sectData[0].points.Count, j = 0; j < k; j++)
                         {
                             _data.juegePoint(sectIdx, j, val);
                         }
@@ -1081,7 +1081,7 @@ namespace YLHstControl
                 case 2:
                     {
                         {
-                            int l = (int)this.m_sectData[0].points.Count;
+                            int l = this.m_sectData[0].points.Count;
                             for (int j = 0; j < this.m_sectData.Count; j++)
                             {
                                 for (int k = 0; k < l; k++)
