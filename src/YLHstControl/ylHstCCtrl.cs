@@ -1109,8 +1109,6 @@ namespace YLHstControl
                 return;
             }
             saveOperate();
-            // The threshold is read here, but the recovery calls do not use it.
-            float val = m_localCfg.PointWigetProperties.fJudgeLiminalVal;
             switch (type)
             {
                 case 0:
@@ -1126,8 +1124,7 @@ namespace YLHstControl
                 case 2:
                     {
                         {
-                            // l is unused; recovery works per whole section.
-                            int l = (int)this.m_sectData[0].points.Count;
+                            // Recovery works per whole section.
                             for (int j = 0; j < this.m_sectData.Count; j++)
                             {
                                 _operate.recoverWave(j);
