@@ -1646,7 +1646,7 @@ namespace YLHstControl
                 {
                     // The source-to-destination offset of the section is kept, so source depths
                     // move along with the new destination depths.
-                    float sectWward = sectData[i].destStartDepth - sectData[i].sourStartDepth;
+                    float sectOffset = sectData[i].destStartDepth - sectData[i].sourStartDepth;
                     int j = 0, n = 0;
                     while (j < sectData[i].points.Count)
                     {
@@ -1655,7 +1655,7 @@ namespace YLHstControl
                         // with depthAmendVal 20 and gap 250, the points are at 20, 19.75, 19.5 and
                         // so on.
                         sectData[i].points[j].destDepth = depthAmend.depthAmendVal - n * gapAmend;
-                        sectData[i].points[j].sourDepth = sectData[i].points[j].destDepth - sectWward;
+                        sectData[i].points[j].sourDepth = sectData[i].points[j].destDepth - sectOffset;
                         ++j; ++n;
                     }
                     // Needs at least one point; an enabled section with no points throws here.
