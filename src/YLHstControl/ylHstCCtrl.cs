@@ -1821,11 +1821,11 @@ namespace YLHstControl
         /// <returns>系统配置文件过来的sectName</returns>
         public string getSectName(int sectNo, int pileSymbol = 0)
         {
-            int h10 = this.m_sectData[sectNo].sourNO;
-            int h11 = this.m_sectData[sectNo].destNO;
+            int sourNo = this.m_sectData[sectNo].sourNO;
+            int destNo = this.m_sectData[sectNo].destNO;
             // Channel numbers are shown one-based; pileSymbol is ignored. For example, sourNO 0
             // and destNO 1 give "CH:1-2".
-            return string.Format("CH:{0}-{1}", h10 + 1, h11 + 1);
+            return string.Format("CH:{0}-{1}", sourNo + 1, destNo + 1);
         }
 
 
