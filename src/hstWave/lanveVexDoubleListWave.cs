@@ -117,7 +117,6 @@ namespace ZenroRia.hstWave
         //  更新深度条
         void updateDepth(object sender, updateDepthEventArgs e)
         {
-            int depthCnt = (int)Math.Floor(_ctrl.m_hstData.sectData[0].points[0].destDepth * 1000 / _ctrl.m_hstData.config.jobSetting.move);
             int cursorIdx = (int)Math.Floor(e.depth * 1000 / _ctrl.m_hstData.config.jobSetting.move);
             
             if (vbMove.Visible)

@@ -121,15 +121,14 @@ namespace ZenroRia.hstWave
         /// </summary>
         private float getDepth(int sectNo , float Y)
         {
-            int k = sectNo;
-            float fSampleStart = _ctrl.m_hstData.sectData[k].destStartDepth + _ctrl.m_hstData.config.jobSetting.move / 1000.0f;
+            float fSampleStart = _ctrl.m_hstData.sectData[sectNo].destStartDepth + _ctrl.m_hstData.config.jobSetting.move / 1000.0f;
 
             float nHeightPerDepth = (Height - _bottomRuleHeight) / (fSampleStart);
             float mouseDepth = _mouseY / nHeightPerDepth;
             mouseDepth = _ctrl.formatDepth(mouseDepth, sectNo);
 
 
-            return (float)Math.Min(mouseDepth, _ctrl.m_hstData.sectData[k].destStartDepth);
+            return (float)Math.Min(mouseDepth, _ctrl.m_hstData.sectData[sectNo].destStartDepth);
         }
 
         #region 绘制

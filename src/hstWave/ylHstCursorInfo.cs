@@ -38,8 +38,6 @@ namespace ZenroRia.hstWave
         {
             // info is set only once init has run with data, so nothing is drawn before that.
             if (_ctrl == null || _ctrl.m_hasData == false || info == null) return;
-            int w = this.Width;
-            int h = this.Height;
             float x = 0;        // 作画原点坐标x
             float y = 0;        // 作画原点坐标y
 

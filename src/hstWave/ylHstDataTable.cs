@@ -177,7 +177,6 @@ namespace ZenroRia.hstWave
         private void repaintTable()
         {
             if (_ctrl == null || _ctrl.m_hasData == false) return;
-            ylHstCConfig.CHstLocalConfig localcfg = _ctrl.m_localCfg;
             ylHstFileDataStructure data = _ctrl.m_hstData;
             tbDataTable.AllowUserToResizeRows = false;
             tbDataTable.AllowUserToAddRows = false;
@@ -213,8 +212,6 @@ namespace ZenroRia.hstWave
             }
 
             float step;
-            int sectionPointCount; // 该断面测点总数
-            float endDepth;// 实施截至深度
             float retriveDepth; 	// 检波起始深度
             float firstDepth;       // 实施起始深度
             float headDepth;        //关键点深度
@@ -222,8 +219,6 @@ namespace ZenroRia.hstWave
 
 
             step = data.config.jobSetting.move;
-            sectionPointCount = data.sectData[0].points.Count;
-            endDepth = data.sectData[0].points[sectionPointCount - 1].destDepth;
             retriveDepth = this._ctrl.getTheoreticTopDepth(0);
             firstDepth = data.sectData[0].destStartDepth;
             headDepth = retriveDepth;

@@ -852,9 +852,8 @@ namespace ZenroRia.hstWave
             // Pixels per metre of the body, with the margin Paint uses. Example: a height of 700
             // with margin 10 and rows of 40 leaves 560 px; over 28 m that is 20 px/m.
             float drawDepth = (this.Height - 2 * _leftMargin - 3 * _rowHeight) / this._showDepth;
-            float rankDepth = this._moveDepth;
             // The result never exceeds destStartDepth of section 0.
-            return Math.Min(((this._mouseY - _leftMargin - 3 * _rowHeight) / drawDepth) + rankDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
+            return Math.Min(((this._mouseY - _leftMargin - 3 * _rowHeight) / drawDepth) + this._moveDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
         }
 
         Rectangle getCurSoilRect(int type, int soilNo)
@@ -933,10 +932,9 @@ namespace ZenroRia.hstWave
                     {
                         if (ml[i].startDepth < yd && yd < ml[i].endDepth)
                         {                            
-                            float yh = yd;
                             CMiseringSoilLayer newSoilLayer = new CMiseringSoilLayer();
                             newSoilLayer.startDepth = ml[i].startDepth;
-                            newSoilLayer.endDepth = yh;
+                            newSoilLayer.endDepth = yd;
                             newSoilLayer.thick = newSoilLayer.endDepth - newSoilLayer.startDepth;
                             ml.Insert(i, newSoilLayer);
                             
@@ -965,10 +963,9 @@ namespace ZenroRia.hstWave
                         if (hl[i].startDepth < yd && yd < hl[i].endDepth)
                         {                            
                             
-                            float yh = yd;
                             CHstResultSoilLayer newSoilLayer = new CHstResultSoilLayer();
                             newSoilLayer.startDepth = hl[i].startDepth;
-                            newSoilLayer.endDepth = yh;
+                            newSoilLayer.endDepth = yd;
                             newSoilLayer.thick = newSoilLayer.endDepth - newSoilLayer.startDepth;
                             // Both halves get their average P speed recalculated from their own
                             // depth range.
