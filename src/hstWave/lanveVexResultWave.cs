@@ -128,7 +128,7 @@ namespace ZenroRia.hstWave
             mouseDepth = _ctrl.formatDepth(mouseDepth, sectNo);
 
 
-            return (float)Math.Min(mouseDepth, _ctrl.m_hstData.sectData[sectNo].destStartDepth);
+            return Math.Min(mouseDepth, _ctrl.m_hstData.sectData[sectNo].destStartDepth);
         }
 
         #region 绘制
