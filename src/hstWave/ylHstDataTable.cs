@@ -151,16 +151,16 @@ namespace ZenroRia.hstWave
             int sectionIndex = 0;
             float retriveDepth; 	                        // 检波起始深度
             float headDepth;                                // 关键点深度
-            float count;
+            float firstDepth;
             float fac;
             retriveDepth = this._ctrl.getTheoreticTopDepth(sectionIndex);
             headDepth = retriveDepth;
-            count = this._ctrl.m_hstData.sectData[sectionIndex].destStartDepth;
+            firstDepth = this._ctrl.m_hstData.sectData[sectionIndex].destStartDepth;
             fac = this._ctrl.m_hstData.config.jobSetting.move / 1000.0f;
 
             // The end test uses the depth from the previous pass, rounded to 2 decimals to absorb
             // float drift, so the first row that reaches the end depth is still tested.
-            for (int i = 0; System.Convert.ToSingle(headDepth.ToString("f2")) < count; i++)
+            for (int i = 0; System.Convert.ToSingle(headDepth.ToString("f2")) < firstDepth; i++)
             {
                 headDepth = fac * i + retriveDepth;
                 if (ClickDeetph >= headDepth - fac / 2 && ClickDeetph < headDepth + fac / 2)

@@ -148,11 +148,11 @@ namespace ZenroRia.hstWave
             // Returns the panels whose body, below the header rows, contains the point. Index 0 is
             // the soil panel and 1 the result panel. The panels only touch at one edge and the
             // test is strict, so the count is 0 or 1.
-            List<int> isPoint = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
-            if (isPoint.Count == 1)
+            List<int> hitPanels = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
+            if (hitPanels.Count == 1)
             {
                 float yd = getDepth(_mouseY);
-                if (isPoint[0] == 0)
+                if (hitPanels[0] == 0)
                 {
                     List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     for (int i = 0; i < ml.Count; i++)
@@ -188,8 +188,8 @@ namespace ZenroRia.hstWave
             if (this._ctrl == null || (!this._ctrl.m_hasData)) return;
             
             //hstResult modify
-            List<int> isPoint = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
-            if ((isPoint.Count == 1) && (isPoint[0] == 1))
+            List<int> hitPanels = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
+            if ((hitPanels.Count == 1) && (hitPanels[0] == 1))
             {
                 float yd = getDepth(_mouseY);
                 List<CHstResultSoilLayer> cl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
@@ -851,9 +851,9 @@ namespace ZenroRia.hstWave
             int topdepthIndex = 0;
             // Pixels per metre of the body, with the margin Paint uses. Example: a height of 700
             // with margin 10 and rows of 40 leaves 560 px; over 28 m that is 20 px/m.
-            float drawDepth = (this.Height - 2 * _leftMargin - 3 * _rowHeight) / this._showDepth;
+            float pxPerMeter = (this.Height - 2 * _leftMargin - 3 * _rowHeight) / this._showDepth;
             // The result never exceeds destStartDepth of section 0.
-            return Math.Min(((this._mouseY - _leftMargin - 3 * _rowHeight) / drawDepth) + this._moveDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
+            return Math.Min(((this._mouseY - _leftMargin - 3 * _rowHeight) / pxPerMeter) + this._moveDepth, _ctrl.m_hstData.sectData[topdepthIndex].destStartDepth);
         }
 
         Rectangle getCurSoilRect(int type, int soilNo)
@@ -864,25 +864,25 @@ namespace ZenroRia.hstWave
                 List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                 if (soilNo < 0 || soilNo > ml.Count - 1)
                     return r;
-                float drawDepth = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
+                float pxPerMeter = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
                 r.X = (int)this._outputRect[type].X;
                 // The top is clipped to the window: a layer starting above _moveDepth is drawn
                 // from the body top. Example: window top 10 m, layer 8–14 m, 20 px/m gives offset
                 // 0 and height 80 px.
-                r.Y = (int)((this._moveDepth < ml[soilNo].startDepth ? ml[soilNo].startDepth - this._moveDepth : 0) * drawDepth + this._outputRect[type].Y + 3 * _rowHeight);
+                r.Y = (int)((this._moveDepth < ml[soilNo].startDepth ? ml[soilNo].startDepth - this._moveDepth : 0) * pxPerMeter + this._outputRect[type].Y + 3 * _rowHeight);
                 r.Width = (int)this._outputRect[type].Width;
-                r.Height = (int)((Math.Min(_moveDepth + _showDepth, ml[soilNo].endDepth) - Math.Max(_moveDepth, ml[soilNo].startDepth)) * drawDepth);
+                r.Height = (int)((Math.Min(_moveDepth + _showDepth, ml[soilNo].endDepth) - Math.Max(_moveDepth, ml[soilNo].startDepth)) * pxPerMeter);
             }
             else
             {
                 List<CHstResultSoilLayer> cl = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.hstResultSoilLayer);
                 if (soilNo < 0 || soilNo > cl.Count - 1)
                     return r;
-                float drawDepth = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
+                float pxPerMeter = (this._outputRect[type].Height - 3 * _rowHeight) / this._showDepth;
                 r.X = (int)this._outputRect[type].X;
-                r.Y = (int)((this._moveDepth < cl[soilNo].startDepth ? cl[soilNo].startDepth - this._moveDepth : 0) * drawDepth + this._outputRect[type].Y + 3 * _rowHeight);
+                r.Y = (int)((this._moveDepth < cl[soilNo].startDepth ? cl[soilNo].startDepth - this._moveDepth : 0) * pxPerMeter + this._outputRect[type].Y + 3 * _rowHeight);
                 r.Width = (int)this._outputRect[type].Width;
-                r.Height = (int)((Math.Min(_moveDepth + _showDepth, cl[soilNo].endDepth) - Math.Max(_moveDepth, cl[soilNo].startDepth)) * drawDepth);
+                r.Height = (int)((Math.Min(_moveDepth + _showDepth, cl[soilNo].endDepth) - Math.Max(_moveDepth, cl[soilNo].startDepth)) * pxPerMeter);
             }
             return r;
         }
@@ -906,12 +906,12 @@ namespace ZenroRia.hstWave
 
         private void tsmAddSoilLayer_Click(object sender, EventArgs e)
         {
-            List<int> isPoint = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
-            if (isPoint.Count == 1)
+            List<int> hitPanels = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
+            if (hitPanels.Count == 1)
             {
                 float yd = getDepth(_mouseY);
                 
-                if (isPoint[0] == 0)
+                if (hitPanels[0] == 0)
                 {
                     List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     // With no layers yet, one layer from 0 to the total depth is assumed first, so
@@ -985,10 +985,10 @@ namespace ZenroRia.hstWave
 
         private void tsmEditSoilLayer_Click(object sender, EventArgs e)
         {
-            List<int> isPoint = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
-            if (isPoint.Count == 1)
+            List<int> hitPanels = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
+            if (hitPanels.Count == 1)
             {
-                if (isPoint[0] == 0)
+                if (hitPanels[0] == 0)
                 {
                     // Modal editors for the whole layer list of the clicked panel.
                     hstForm.LanveVexFrmMiseringSoilEdit f = new hstForm.LanveVexFrmMiseringSoilEdit(ref this._ctrl);
@@ -1005,11 +1005,11 @@ namespace ZenroRia.hstWave
 
         private void tsmDelSoilLayer_Click(object sender, EventArgs e)
         {
-            List<int> isPoint = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
-            if (isPoint.Count == 1)
+            List<int> hitPanels = pointInWaveRect(new Point((int)this._mouseX, (int)this._mouseY));
+            if (hitPanels.Count == 1)
             {
                 float yd = getDepth(_mouseY);
-                if (isPoint[0] == 0)
+                if (hitPanels[0] == 0)
                 {
                     List<CMiseringSoilLayer> ml = lanveVexCAlgorithm.Clone(_ctrl.m_hstData.miseringSoilLayer);
                     if (ml.Count == 0)
