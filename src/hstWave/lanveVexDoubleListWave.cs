@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using static System.Math;
 using YLHstControl;
+using YLHstControl.lanveVexConst;
 using static YLHstControl.ylHstCCtrl;
 using ZenroRia.Properties;
 
@@ -282,7 +283,7 @@ namespace ZenroRia.hstWave
             //  *********************界面项状态设置***************************************
             tsmMergeShow.Text = Resources.String77;
             // Show style 1 gets the alternate label.
-            if (_ctrl.m_localCfg.ListWigetProperties.iShowStyle == 1)
+            if (_ctrl.m_localCfg.ListWigetProperties.iShowStyle == (int)FENROZO_SHOW_STYLE.VERTICAL_STYLE_HST)
             {
                 tsmMergeShow.Text = Resources.String78;
             }

@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using static System.Math;
 using YLHstControl;
+using YLHstControl.lanveVexConst;
 using YLHstControl.ylHstDs;
 
 namespace ZenroRia.hstWave
@@ -68,13 +69,13 @@ namespace ZenroRia.hstWave
             RectangleF all = new RectangleF(_margin, _margin, Width - 2 * _margin, Height - 2 * _margin);
             switch (_ctrl.m_localCfg.PointWigetProperties.iShowStyle)
             {
-                case 1:
+                case (int)FENROZO_SHOW_STYLE.VERTICAL_STYLE_HST:
                     return new RectangleF[] {
                         new RectangleF(all.X, all.Y, all.Width, all.Height / 2 - _margin),
                         new RectangleF(all.X, all.Y + all.Height / 2 + _margin, all.Width, all.Height / 2 - _margin) };
-                case 2:
+                case (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST:
                     return new RectangleF[] { all, all };
-                case 0:
+                case (int)FENROZO_SHOW_STYLE.HORIZONTAL_STYLE_HST:
                 default:
                     return new RectangleF[] {
                         new RectangleF(all.X, all.Y, all.Width / 2 - _margin, all.Height),
@@ -88,7 +89,7 @@ namespace ZenroRia.hstWave
         /// </summary>
         private void getTimeSpan(int sect, int depthIdx, out float tStart, out float tEnd)
         {
-            bool merge = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == 2;
+            bool merge = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST;
             tStart = float.MaxValue;
             tEnd = float.MinValue;
             for (int k = 0; k < Min(2, _ctrl.m_sectData.Count); k++)
@@ -124,7 +125,7 @@ namespace ZenroRia.hstWave
             for (int sect = 0; sect < Min(2, _ctrl.m_sectData.Count); sect++)
             {
                 RectangleF rect = rects[sect];
-                if (sect == 0 || _ctrl.m_localCfg.PointWigetProperties.iShowStyle != 2)
+                if (sect == 0 || _ctrl.m_localCfg.PointWigetProperties.iShowStyle != (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST)
                     g.DrawRectangle(framePen, rect.X, rect.Y, rect.Width, rect.Height);
                 // A selected depth without a measured point leaves the boxes empty.
                 if (depthIdx < 0 || depthIdx >= _ctrl.m_sectData[sect].points.Count) { continue; }
@@ -158,7 +159,7 @@ namespace ZenroRia.hstWave
                 g.Restore(state);
 
                 string text = string.Format("{0}  {1:F1}μs  {2:F3}km/s", _ctrl.getSectName(sect), _ctrl.getTime(sect, depthIdx), _ctrl.getVelocity(sect, depthIdx));
-                float textY = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == 2 ? rect.Y + 2 + sect * 14 : rect.Y + 2;
+                float textY = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST ? rect.Y + 2 + sect * 14 : rect.Y + 2;
                 g.DrawString(text, font, new SolidBrush(color), rect.X + 2, textY);
             }
         }
@@ -171,7 +172,7 @@ namespace ZenroRia.hstWave
         {
             RectangleF[] rects = getWaveRects();
             int sectCnt = Min(2, _ctrl.m_sectData.Count);
-            if (_ctrl.m_localCfg.PointWigetProperties.iShowStyle != 2)
+            if (_ctrl.m_localCfg.PointWigetProperties.iShowStyle != (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST)
             {
                 for (int sect = 0; sect < sectCnt; sect++)
                     if (rects[sect].Contains(pt)) { return sect; }
@@ -224,7 +225,7 @@ namespace ZenroRia.hstWave
             tsmLiminalLower.Enabled = tsmLiminalRaise.Enabled;
             if (!enable) { return; }
             Point pt = PointToClient(Control.MousePosition);
-            _menuSect = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == 2 ? -1 : sectAt(pt, _ctrl.curSelectDepthIdx);
+            _menuSect = _ctrl.m_localCfg.PointWigetProperties.iShowStyle == (int)FENROZO_SHOW_STYLE.MERGE_STYLE_HST ? -1 : sectAt(pt, _ctrl.curSelectDepthIdx);
         }
 
         //  波形放大 / 缩小: the same tenth-of-a-decade step as the list's amplitude items
