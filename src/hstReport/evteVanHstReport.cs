@@ -288,7 +288,7 @@ namespace ZenroRia.hstReport
                 else
                 {
                     // Maximises the preview so a full A4 page is readable at the default zoom.
-                    System.Windows.Forms.Form form = printPrevDlg as System.Windows.Forms.Form;
+                    System.Windows.Forms.Form form = printPrevDlg;
                     form.WindowState = FormWindowState.Maximized;
                     form.MinimizeBox = true;
                     printPrevDlg.PrintPreviewControl.Zoom = zoom;
@@ -1108,7 +1108,7 @@ namespace ZenroRia.hstReport
 
                 // Microseconds per pixel along the trace axis, so interval / _waveWidth is pixels
                 // per sample.
-                float _waveWidth = (float)(nMaxSampleCnt) * _sampleInterval / (report_Width_Avg - waveLeftMargin - waveRihgtMargin);//采样
+                float _waveWidth = nMaxSampleCnt * _sampleInterval / (report_Width_Avg - waveLeftMargin - waveRihgtMargin);//采样
 
                 float _offsetX = 0.0f;
 
