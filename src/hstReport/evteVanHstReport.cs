@@ -1625,11 +1625,11 @@ namespace ZenroRia.hstReport
             grap.DrawString(ZenroRia.Properties.Resources.String32, font, brush, rectDraw, format);
 
             #region 绘制输出项1/2
-            // Mode 0 adds the optional columns in the order enabled. The modulus column appears
+            // Mode 1 adds the optional columns in the order enabled. The modulus column appears
             // only when both of its inputs are shown, the same rule as calSummaryColCnt.
-            if ((int)this._ctrl.m_localCfg.OutputWigetProperties.outputMode == 0)
+            if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1)
             {
-                if ((int)this._ctrl.m_localCfg.OutputWigetProperties.calMode == 0)
+                if (this._ctrl.m_localCfg.OutputWigetProperties.calMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1)
                 {//计算方式1
                     if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
                     {
@@ -1767,7 +1767,7 @@ namespace ZenroRia.hstReport
             rectDraw.Width = (int)(colWidtheT);
             rectDraw.Height = (int)(waveHeight);
             grap.DrawLine(pen, rectDraw.Right, rectDraw.Top, rectDraw.Right, rectDraw.Bottom);
-            if ((int)this._ctrl.m_localCfg.OutputWigetProperties.outputMode == 0)
+            if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1)
             {
                 // Draws a divider for each optional column beyond the first.
                 for (int i = 0; i < colCnt - 12 - 1; i++)
@@ -1806,9 +1806,9 @@ namespace ZenroRia.hstReport
                     rectDraw.Width = (int)(colWidtheT);
                     grap.DrawString(resultCData[i].pSpeed.ToString("f2"), font, brush, rectDraw, format);
 
-                    if ((int)this._ctrl.m_localCfg.OutputWigetProperties.outputMode == 0)
+                    if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1)
                     {
-                        if ((int)this._ctrl.m_localCfg.OutputWigetProperties.calMode == 0)
+                        if (this._ctrl.m_localCfg.OutputWigetProperties.calMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1)
                         {
                             if (this._ctrl.m_localCfg.OutputWigetProperties.eShowCapacity1)
                             {
@@ -1884,9 +1884,9 @@ namespace ZenroRia.hstReport
         private int calSummaryColCnt()
         {
             int colCnt = 12;
-            if ((int)this._ctrl.m_localCfg.OutputWigetProperties.outputMode == 0)
+            if (this._ctrl.m_localCfg.OutputWigetProperties.outputMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eOutputMode.eOutputMode1)
             {
-                if ((int)this._ctrl.m_localCfg.OutputWigetProperties.calMode == 0)
+                if (this._ctrl.m_localCfg.OutputWigetProperties.calMode == YLHstControl.ylHstCConfig.COutputWigetProperties.eCalMode.eCalMode1)
                 {
                     if (this._ctrl.m_localCfg.OutputWigetProperties.eShowSSpeed)
                         colCnt += 1;
