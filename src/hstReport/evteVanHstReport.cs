@@ -874,7 +874,6 @@ namespace ZenroRia.hstReport
             report_Width *= zoomRatio;
             report_Height *= zoomRatio;
 
-            System.Drawing.Font font = new System.Drawing.Font("宋体", layout.BodySize * zoomRatio, FontStyle.Regular, GraphicsUnit.Pixel);
             System.Drawing.Pen pen = new System.Drawing.Pen(Color.Black, 0.1F * zoomRatio);
             System.Drawing.StringFormat format = new StringFormat();
             format.LineAlignment = System.Drawing.StringAlignment.Center;
@@ -1380,7 +1379,6 @@ namespace ZenroRia.hstReport
 
             int start_X = 0;
             int start_Y = 0;
-            System.Drawing.Font font = new System.Drawing.Font("宋体", layout.BodySize * zoomRatio, FontStyle.Regular, GraphicsUnit.Pixel);
             System.Drawing.Pen pen = new Pen(Color.Black, 0.1F * zoomRatio);
 
             System.Drawing.StringFormat format = new StringFormat();
