@@ -14,18 +14,18 @@ namespace ZenroRia.hstReport
                 if (ctr.GetType() == typeof(ToolStrip))
                 {
                     ToolStrip tool = ctr as ToolStrip;
-                    ToolStripButton tsuline;
+                    ToolStripButton button;
 
                     // The button names must match the "pageUp" and "pageDown" branches below,
                     // which swap the text-only style for images.
-                    tsuline = CreatePrintsetButton(Properties.Resources.String49, "pageUp");
-                    tsuline.Click += new System.EventHandler(pageUp_Click);
+                    button = CreatePrintsetButton(Properties.Resources.String49, "pageUp");
+                    button.Click += new System.EventHandler(pageUp_Click);
                     // Insert throws when the index is greater than the item count, so the stock
                     // toolbar must already hold at least 9 items.
-                    tool.Items.Insert(9, tsuline);
-                    tsuline = CreatePrintsetButton(Properties.Resources.String50, "pageDown");
-                    tsuline.Click += new System.EventHandler(pageDown_Click);
-                    tool.Items.Insert(10, tsuline);
+                    tool.Items.Insert(9, button);
+                    button = CreatePrintsetButton(Properties.Resources.String50, "pageDown");
+                    button.Click += new System.EventHandler(pageDown_Click);
+                    tool.Items.Insert(10, button);
 
                     tool.Height = 40;
                     for (int i = 0; i < tool.Items.Count; i++)
@@ -81,7 +81,7 @@ namespace ZenroRia.hstReport
         /// </summary>
         private ToolStripButton CreatePrintsetButton(string text, string name)
         {
-            ToolStripButton tsuline = new ToolStripButton
+            ToolStripButton button = new ToolStripButton
             {
                 DisplayStyle = ToolStripItemDisplayStyle.Text,
                 ImageTransparentColor = System.Drawing.Color.Magenta,
@@ -90,7 +90,7 @@ namespace ZenroRia.hstReport
                 Size = new System.Drawing.Size(50, 50),
                 Text = text
             };
-            return tsuline;
+            return button;
         }
 
         private void pageUp_Click(object sender, EventArgs e)
