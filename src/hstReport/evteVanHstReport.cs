@@ -1989,25 +1989,25 @@ namespace ZenroRia.hstReport
             // double height.
             float cellHeight = report_Height * 1.0F / (this.srcDataPageRowCnt + 2);//像素高度
 
-            RectangleF rectSogourceData = new RectangleF();
+            RectangleF rectSourceData = new RectangleF();
 
 
-            rectSogourceData.X = start_X;
-            rectSogourceData.Y = start_Y;
-            rectSogourceData.Width = col_Width;
-            rectSogourceData.Height = cellHeight * 2;
+            rectSourceData.X = start_X;
+            rectSourceData.Y = start_Y;
+            rectSourceData.Width = col_Width;
+            rectSourceData.Height = cellHeight * 2;
             for (int i = 0; i < titleName.ht.Count; i++)
             {
-                String var = titleName.ht[i].ToString();
-                grap.DrawRectangle(pen, rectSogourceData.X, rectSogourceData.Y, rectSogourceData.Width, rectSogourceData.Height);
-                grap.DrawString(var, font, Brushes.Black, rectSogourceData, format);
-                rectSogourceData.X += col_Width;
+                String colTitle = titleName.ht[i].ToString();
+                grap.DrawRectangle(pen, rectSourceData.X, rectSourceData.Y, rectSourceData.Width, rectSourceData.Height);
+                grap.DrawString(colTitle, font, Brushes.Black, rectSourceData, format);
+                rectSourceData.X += col_Width;
             }
             #endregion
 
             #region 绘制数据
-            rectSogourceData.Width = col_Width;
-            rectSogourceData.Height = cellHeight;
+            rectSourceData.Width = col_Width;
+            rectSourceData.Height = cellHeight;
 
             float move = hstData.config.jobSetting.move;//mm
             // Starting depth of this page. For example, page 2 with 40 rows at 100 mm starts 8 m
@@ -2029,8 +2029,8 @@ namespace ZenroRia.hstReport
                     int tCnt = this._ctrl.depthTransToIdx(_depth_n);
                     for (int index = 0; index < titleName.ht.Count; index++)
                     {
-                        rectSogourceData.X = start_X + index * col_Width;
-                        rectSogourceData.Y = start_Y + (sampleCnt - this.curSrcDataIndex * this.srcDataPageRowCnt + 2) * cellHeight;
+                        rectSourceData.X = start_X + index * col_Width;
+                        rectSourceData.Y = start_Y + (sampleCnt - this.curSrcDataIndex * this.srcDataPageRowCnt + 2) * cellHeight;
 
                         switch (index)
                         {
@@ -2058,8 +2058,8 @@ namespace ZenroRia.hstReport
                                 value = string.Format("{0:F1}", _ctrl.getDiffTime(tCnt));
                                 break;
                         }
-                        grap.DrawRectangle(pen, rectSogourceData.X, rectSogourceData.Y, rectSogourceData.Width, rectSogourceData.Height);
-                        grap.DrawString(value, font, Brushes.Black, rectSogourceData, format);
+                        grap.DrawRectangle(pen, rectSourceData.X, rectSourceData.Y, rectSourceData.Width, rectSourceData.Height);
+                        grap.DrawString(value, font, Brushes.Black, rectSourceData, format);
                     }
                     _depth_n += move / 1000;
                 }
