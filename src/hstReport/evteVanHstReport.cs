@@ -1109,16 +1109,16 @@ namespace ZenroRia.hstReport
                 // per sample.
                 float _waveWidth = nMaxSampleCnt * _sampleInterval / (report_Width_Avg - waveLeftMargin - waveRihgtMargin);//采样
 
-                float _offsetX = 0.0f;
+                float _ampScale = 0.0f;
 
                 if (_ctrl.m_localCfg.ListWigetProperties.bGapNormalized)
                 {
                     // Amplitude scale gives each trace a peak of half the configured wave height,
                     // using the normalized or raw channel maximum.
-                    _offsetX = _ctrl.m_localCfg.ListWigetProperties.ilistEachWaveHeight / 2 / _ctrl.getSectDataNormalizedMax(ch);
+                    _ampScale = _ctrl.m_localCfg.ListWigetProperties.ilistEachWaveHeight / 2 / _ctrl.getSectDataNormalizedMax(ch);
                 }
                 else
-                    _offsetX = _ctrl.m_localCfg.ListWigetProperties.ilistEachWaveHeight / 2 / _ctrl.getSectDataMax(ch);
+                    _ampScale = _ctrl.m_localCfg.ListWigetProperties.ilistEachWaveHeight / 2 / _ctrl.getSectDataMax(ch);
                 //绘制像素点的左右间隔
                 float vScaleDis = 15 * zoomRatio;
                 float hScaleDis = 8 * zoomRatio;
@@ -1152,7 +1152,7 @@ namespace ZenroRia.hstReport
                 int iCount = 0;
                 int iCount2 = 0;
                 //每毫米深度所占像素
-                float iPixPerMeter = _sampleHeight / 1000;
+                float pixPerMm = _sampleHeight / 1000;
                 System.Drawing.RectangleF rect = new RectangleF(0, 0, 20 * zoomRatio, 15 * zoomRatio);
 
                 while (Top < (waveStart_Y + waveHeightRemain))
@@ -1170,7 +1170,7 @@ namespace ZenroRia.hstReport
                         grap.DrawLine(pen, start_X + bPulse * report_Width_Avg + waveLeftMargin - hScaleDis, Top, start_X + bPulse * report_Width_Avg + waveLeftMargin, Top);
                     }
                     iCount++;
-                    Top += iPixPerMeter;
+                    Top += pixPerMm;
                 }
                 #endregion
 
@@ -1179,7 +1179,7 @@ namespace ZenroRia.hstReport
                 float depthStepHeight = depthStep * _sampleHeight;
                 // The loop rounds the depth each pass to stop float drift, and stops 1 mm before
                 // endDepth so the extra step is not drawn twice.
-                for (float _offsetY = startDepth; _offsetY < (endDepth - 0.001); _offsetY = (float)Math.Round(_offsetY, 5))//最多绘制到endDepth前1mm的数据
+                for (float _traceDepth = startDepth; _traceDepth < (endDepth - 0.001); _traceDepth = (float)Math.Round(_traceDepth, 5))//最多绘制到endDepth前1mm的数据
                 {
                     // Traces beyond the frame bottom are not drawn.
                     if (waveStart_Y_Temp > (waveStart_Y + waveHeightRemain))//波形绘制超出框体下方 退出
@@ -1187,7 +1187,7 @@ namespace ZenroRia.hstReport
                     // A negative index means no sample at this depth, and a flat line is drawn
                     // instead. A depth more than half a step below the deepest point has none
                     // (depthTransToIdx would snap it onto that point).
-                    int sampleCnt = _offsetY - hstData.sectData[0].destStartDepth > depthStep / 2 ? -1 : this._ctrl.depthTransToIdx(_offsetY);//深度转换到采样点索引
+                    int sampleCnt = _traceDepth - hstData.sectData[0].destStartDepth > depthStep / 2 ? -1 : this._ctrl.depthTransToIdx(_traceDepth);//深度转换到采样点索引
                     if (sampleCnt >= 0)
                     {
                         YLHstControl.ylHstDs.CPstPointData pData = hstData.sectData[ch].points[sampleCnt];
@@ -1204,7 +1204,7 @@ namespace ZenroRia.hstReport
 
                         float orgX_run = _sampleInterval / _waveWidth;
                         // The sign is flipped because screen Y grows downward.
-                        float orgY_run = gain_coe * _offsetX * -1;
+                        float orgY_run = gain_coe * _ampScale * -1;
 
                         float curX = _sampleInterval / _waveWidth;
                         int skipCnt = 0;
@@ -1260,7 +1260,7 @@ namespace ZenroRia.hstReport
                         grap.DrawLine(pen, start_X + bPulse * report_Width_Avg + waveLeftMargin, waveStart_Y_Temp, start_X + report_Width_Avg * (bPulse + 1) - waveRihgtMargin, waveStart_Y_Temp);
                     }
                     waveStart_Y_Temp += depthStepHeight;
-                    _offsetY += depthStep;
+                    _traceDepth += depthStep;
                 }
                 //绘制标尺Xpix(1像素绘制几个点)
                 float AxisVelocityWidth = 8 * zoomRatio;
