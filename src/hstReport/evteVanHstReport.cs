@@ -2544,7 +2544,7 @@ namespace ZenroRia.hstReport
 
         private void insertHeaderFooter(Novacode.DocX document)
         {
-            System.Drawing.FontFamily fTimesRoman = new System.Drawing.FontFamily("宋体");
+            System.Drawing.FontFamily fontFamily = new System.Drawing.FontFamily("宋体");
             //设置页边距
             this.setPageMargin(document);
             if (this.LayoutArgs.Header.Show)
@@ -2553,7 +2553,7 @@ namespace ZenroRia.hstReport
                 Novacode.Paragraph pHeader = document.Headers.odd.Paragraphs[0];
                 //在段落p插入一段文本。
                 pHeader.Append(this.LayoutArgs.Header.Text);
-                pHeader.Font(fTimesRoman);
+                pHeader.Font(fontFamily);
                 pHeader.FontSize(this.LayoutArgs.Header.Size);
                 pHeader.Alignment = Alignment.center;
             }
@@ -2563,7 +2563,7 @@ namespace ZenroRia.hstReport
                 Novacode.Paragraph pFooter = document.Footers.odd.Paragraphs[0];
                 //在段落p插入一段文本。
                 pFooter.Append(this.LayoutArgs.Footer.Text);
-                pFooter.Font(fTimesRoman);
+                pFooter.Font(fontFamily);
                 pFooter.FontSize(this.LayoutArgs.Footer.Size);
                 pFooter.Alignment = Alignment.center;
             }
@@ -2622,7 +2622,7 @@ namespace ZenroRia.hstReport
                 }
                 p.Alignment = Alignment.center;
                 //设置字体和颜色。
-                p.Font(fTimesRoman);
+                p.Font(fontFamily);
                 p.FontSize(11);
             }
         }
