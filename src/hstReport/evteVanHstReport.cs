@@ -88,18 +88,18 @@ namespace ZenroRia.hstReport
         /// skips it renders at the wrong scale.
         /// </summary>
         private int zoomRatio = 1;
-        public float _factor1 = 25.4f;
-        public float _factor2 = 72f;
-        public float _factor3 = 0.352778f;
-        public float _factor4 = 2.83465f;
+        public float _mmPerInch = 25.4f;
+        public float _pointsPerInch = 72f;
+        public float _mmPerPoint = 0.352778f;
+        public float _pointsPerMm = 2.83465f;
         /// <summary>
-        /// _factor5.._factor8 start at 96 DPI values and are overwritten by initFactor before a
-        /// Word export. _factor7 converts points to pixels, and _factor8 converts pixels to points.
+        /// The four factors below start at 96 DPI values and are overwritten by initFactor before a
+        /// Word export.
         /// </summary>
-        public float _factor5 = 96f;
-        public float _factor6 = 0.2645f;
-        public float _factor7 = 1.33333f;
-        public float _factor8 = 0.75f;
+        public float _dpi = 96f;
+        public float _mmPerPixel = 0.2645f;
+        public float _pixelsPerPoint = 1.33333f;
+        public float _pointsPerPixel = 0.75f;
         /// <summary>
         /// 从文件加载页面
         /// </summary>
@@ -2432,11 +2432,11 @@ namespace ZenroRia.hstReport
 
         private void initFactor(float dpi)
         {
-            _factor5 = dpi;
-            _factor6 = 25.4F / dpi;
+            _dpi = dpi;
+            _mmPerPixel = 25.4F / dpi;
 
-            _factor7 = dpi / 72.0F;
-            _factor8 = 72.0F / dpi;
+            _pixelsPerPoint = dpi / 72.0F;
+            _pointsPerPixel = 72.0F / dpi;
         }
 
         /// <summary>
@@ -2634,10 +2634,10 @@ namespace ZenroRia.hstReport
         {
             if (LayoutArgs != null)//根据LayoutArgs页边距来设置页面边距
             {
-                document.MarginTop = LayoutArgs.MarginTop * this._factor8;
-                document.MarginBottom = LayoutArgs.MarginBottom * this._factor8;
-                document.MarginLeft = LayoutArgs.MarginLeft * this._factor8;
-                document.MarginRight = LayoutArgs.MarginRight * this._factor8;
+                document.MarginTop = LayoutArgs.MarginTop * this._pointsPerPixel;
+                document.MarginBottom = LayoutArgs.MarginBottom * this._pointsPerPixel;
+                document.MarginLeft = LayoutArgs.MarginLeft * this._pointsPerPixel;
+                document.MarginRight = LayoutArgs.MarginRight * this._pointsPerPixel;
             }
         }
         /// <summary>
@@ -2702,7 +2702,7 @@ namespace ZenroRia.hstReport
             double report_Width = document.PageWidth - document.MarginLeft - document.MarginRight;// 72 pt = 1 Inch = 25.4 mm
             report_Height -= LayoutArgs.Title.Size * 2;//去除标题
             // Row height is twice the body font, in pixels.
-            Style_Height = layout.BodySize * 2 * _factor7;
+            Style_Height = layout.BodySize * 2 * _pixelsPerPoint;
 
             #region 图像首三行
 
@@ -2716,7 +2716,7 @@ namespace ZenroRia.hstReport
             }
             // The height available is converted from points to pixels. For example, 700 pt at 96
             // DPI is about 933 px.
-            report_Height = report_Height * _factor7;
+            report_Height = report_Height * _pixelsPerPoint;
 
             report_Height -= (table_Row - 1) * Style_Height;
             newTable.Rows[table_Row - 1].Height = report_Height;
@@ -2829,16 +2829,16 @@ namespace ZenroRia.hstReport
             double report_Width = document.PageWidth - document.MarginLeft - document.MarginRight;// 72 pt = 1 Inch = 25.4 mm
             report_Height -= (LayoutArgs.Title.Size) * 2;//去除标题
 
-            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _factor7;
+            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _pixelsPerPoint;
 
-            report_Height = report_Height * _factor7;
+            report_Height = report_Height * _pixelsPerPoint;
             report_Height -= (table_Row - 1) * Style_Height;
 
             Paragraph p = newTable.Rows[table_Row - 1].Cells[0].Paragraphs[0];
             Novacode.Image image = document.AddImage(newPicName);
             // The picture is sized to the page width and the remaining height in pixels, so it
             // fills the merged row.
-            int tW = (int)(report_Width * _factor7);
+            int tW = (int)(report_Width * _pixelsPerPoint);
             int tH = (int)(report_Height);
             Novacode.Picture pic = image.CreatePicture(tH, tW);
             //给第一个段落添加图像。
@@ -2894,14 +2894,14 @@ namespace ZenroRia.hstReport
             double report_Width = document.PageWidth - document.MarginLeft - document.MarginRight;// 72 pt = 1 Inch = 25.4 mm
             report_Height -= (LayoutArgs.Title.Size) * 2;//去除标题
 
-            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _factor7;
+            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _pixelsPerPoint;
 
-            report_Height = report_Height * _factor7;
+            report_Height = report_Height * _pixelsPerPoint;
             report_Height -= (table_Row - 1) * Style_Height;
 
             Paragraph p = newTable.Rows[table_Row - 1].Cells[0].Paragraphs[0];
             Novacode.Image image = document.AddImage(newPicName);
-            int tW = (int)(report_Width * _factor7);
+            int tW = (int)(report_Width * _pixelsPerPoint);
             int tH = (int)(report_Height);
             Novacode.Picture pic = image.CreatePicture(tH, tW);
             //给第一个段落添加图像。
@@ -2954,14 +2954,14 @@ namespace ZenroRia.hstReport
             double report_Width = document.PageWidth - document.MarginLeft - document.MarginRight;// 72 pt = 1 Inch = 25.4 mm
             report_Height -= (LayoutArgs.Title.Size) * 2;//去除标题
 
-            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _factor7;
+            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _pixelsPerPoint;
 
-            report_Height = report_Height * _factor7;
+            report_Height = report_Height * _pixelsPerPoint;
             report_Height -= (table_Row - 1) * Style_Height;
 
             Paragraph p = newTable.Rows[table_Row - 1].Cells[0].Paragraphs[0];
             Novacode.Image image = document.AddImage(newPicName);
-            int tW = (int)(report_Width * _factor7);
+            int tW = (int)(report_Width * _pixelsPerPoint);
             int tH = (int)(report_Height);
             Novacode.Picture pic = image.CreatePicture(tH, tW);
             //给第一个段落添加图像。
@@ -3014,14 +3014,14 @@ namespace ZenroRia.hstReport
             double report_Width = document.PageWidth - document.MarginLeft - document.MarginRight;// 72 pt = 1 Inch = 25.4 mm
             report_Height -= (LayoutArgs.Title.Size) * 2;//去除标题
 
-            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _factor7;
+            double Style_Height = LayoutArgs.Layout.BodySize * 2 * _pixelsPerPoint;
 
-            report_Height = report_Height * _factor7;
+            report_Height = report_Height * _pixelsPerPoint;
             report_Height -= (table_Row - 1) * Style_Height;
 
             Paragraph p = newTable.Rows[table_Row - 1].Cells[0].Paragraphs[0];
             Novacode.Image image = document.AddImage(newPicName);
-            int tW = (int)(report_Width * _factor7);
+            int tW = (int)(report_Width * _pixelsPerPoint);
             int tH = (int)(report_Height);
             Novacode.Picture pic = image.CreatePicture(tH, tW);
             //给第一个段落添加图像。
