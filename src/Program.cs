@@ -159,14 +159,14 @@ namespace ZenroRia
             }
         }
 
-        public static void SetUserCtrlLang(string lang, UserControl form)
+        public static void SetUserCtrlLang(string lang, UserControl userControl)
         {
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(lang);
-            if (form != null)
+            if (userControl != null)
             {
-                ComponentResourceManager resources = new ComponentResourceManager(form.GetType());
-                resources.ApplyResources(form, "$this");
-                AppUserCtrlLang(form, resources);
+                ComponentResourceManager resources = new ComponentResourceManager(userControl.GetType());
+                resources.ApplyResources(userControl, "$this");
+                AppUserCtrlLang(userControl, resources);
             }
         }
     }
